@@ -1,0 +1,14 @@
+namespace Telravex.Acs.Services.Messages.ERPIntegrations
+{
+    public class CreateContactRequest
+    {
+    }
+
+    public class CreateOrderRequest
+    {
+    }
+
+    public class CreateProductRequest
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Telravex.Acs.Services.Messages.OrderProcessing
+{
+    public class SubmitOrderRequest
+    {
+    }
+
+    public class SubmitOrderResponse
+    {
+    }
+}

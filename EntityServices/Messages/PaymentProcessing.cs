@@ -1,0 +1,10 @@
+namespace Telravex.Acs.Services.Messages.PaymentProcessing
+{
+    public class ProcessPaymentRequest
+    {
+    }
+
+    public class ProcessPaymentResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Telravex.Acs.Services.Messages.Payments
+{
+    public class GetValidGiftCardByPinForCurrencyRequest
+    {
+    }
+
+    public class GetValidGiftCardByPinForCurrencyResponse
+    {
+    }
+}
