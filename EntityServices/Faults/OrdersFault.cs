@@ -1,0 +1,15 @@
+namespace Telravex.Acs.Services.Messages.Orders
+{
+    /// <summary>What goes wrong in the Orders area.</summary>
+    public class OrdersFault
+    {
+        public enum FaultDetail
+        {
+            OrderNotFound,
+            LineItemNotFound,
+            OrderStatusNotFound
+        }
+
+        public FaultDetail Error { get; set; }
+    }
+}

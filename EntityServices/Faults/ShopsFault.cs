@@ -1,0 +1,17 @@
+namespace Telravex.Acs.Services.Messages.Shops
+{
+    /// <summary>What goes wrong in the Shops area.</summary>
+    public class ShopsFault
+    {
+        public enum FaultDetail
+        {
+            ShopNotFound,
+            DuplicateShopName,
+            ShopConfigurationNotFound,
+            LocaleNotFound,
+            CurrencyNotFound
+        }
+
+        public FaultDetail Error { get; set; }
+    }
+}
