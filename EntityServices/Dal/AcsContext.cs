@@ -30,6 +30,12 @@ namespace Telravex.Acs.Dal
 
         public DbSet<Locale> Locales { get; set; }
 
+        public DbSet<ShopLocale> ShopLocales { get; set; }
+
+        public DbSet<ShopConfiguration> ShopConfigurations { get; set; }
+
+        public DbSet<ShopActivity> ShopActivities { get; set; }
+
         // Departments and manufacturers
         public DbSet<Department> Departments { get; set; }
 
@@ -55,6 +61,8 @@ namespace Telravex.Acs.Dal
         {
             // Shops, currencies and locales
             modelBuilder.Entity<Currency>().HasIndex(c => c.Code).IsUnique();
+            modelBuilder.Entity<Locale>().HasIndex(l => l.Code).IsUnique();
+            modelBuilder.Entity<Shop>().HasIndex(s => s.Name).IsUnique();
 
             // Departments and manufacturers
 

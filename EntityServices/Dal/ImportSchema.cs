@@ -1,0 +1,12 @@
+namespace Telravex.Acs.Dal
+{
+    /// <summary>The columns that an import of one type reads.</summary>
+    public class ImportSchema
+    {
+        public long Id { get; set; }
+
+        public string Type { get; set; }
+
+        public string Columns { get; set; }
+    }
+}

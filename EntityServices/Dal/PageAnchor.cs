@@ -1,0 +1,18 @@
+namespace Telravex.Acs.Dal
+{
+    /// <summary>A named link that a shop shows in one pane of its pages.</summary>
+    public class PageAnchor
+    {
+        public long Id { get; set; }
+
+        public long ShopId { get; set; }
+
+        public string Name { get; set; }
+
+        public string Pane { get; set; }
+
+        public string Url { get; set; }
+
+        public bool Active { get; set; }
+    }
+}

@@ -1,0 +1,357 @@
+namespace Telravex.Acs.Services
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Microsoft.EntityFrameworkCore;
+    using Telravex.Acs.Dal;
+    using Telravex.Acs.Services.Faults;
+    using Telravex.Acs.Services.Messages.Shops;
+
+    /// <summary>
+    /// Shops, their configuration rows, the locales they offer and their activity log. The reports, imports,
+    /// page anchors, sitemaps and secret questions of IShopService are not written yet, so the class does not
+    /// declare the interface.
+    /// </summary>
+    public class ShopService
+    {
+        public CreateShopResponse CreateShop(CreateShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<CreateShopRequest>(request, "CreateShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                Shop shop = new Shop();
+                Fill(db, shop, request.Name, request.Url, request.Active, request.CurrencyId, request.LocaleId);
+                db.Shops.Add(shop);
+                db.SaveChanges();
+                return new CreateShopResponse { Shop = shop };
+            }
+        }
+
+        public UpdateShopResponse UpdateShop(UpdateShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<UpdateShopRequest>(request, "UpdateShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                Shop shop = FindShop(db, request.ShopId);
+                Fill(db, shop, request.Name, request.Url, request.Active, request.CurrencyId, request.LocaleId);
+                db.SaveChanges();
+                return new UpdateShopResponse { Shop = shop };
+            }
+        }
+
+        /// <summary>Deletes the shop with its configuration rows, locale links and activity log.</summary>
+        public DeleteShopResponse DeleteShop(DeleteShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<DeleteShopRequest>(request, "DeleteShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                Shop shop = FindShop(db, request.ShopId);
+                db.ShopConfigurations.RemoveRange(db.ShopConfigurations.Where(c => c.ShopId == shop.Id));
+                db.ShopLocales.RemoveRange(db.ShopLocales.Where(l => l.ShopId == shop.Id));
+                db.ShopActivities.RemoveRange(db.ShopActivities.Where(a => a.ShopId == shop.Id));
+                db.Shops.Remove(shop);
+                db.SaveChanges();
+                return new DeleteShopResponse();
+            }
+        }
+
+        public ShopResponse GetShop(GetShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopRequest>(request, "GetShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new ShopResponse { Shop = FindShop(db, request.ShopId) };
+            }
+        }
+
+        public ShopResponse GetShopByName(GetShopByNameRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopByNameRequest>(request, "GetShopByNameRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new ShopResponse { Shop = Found(db.Shops.FirstOrDefault(s => s.Name == request.Name)) };
+            }
+        }
+
+        /// <summary>The shop at the request's Url.</summary>
+        public ShopResponse GetShopByUrl(GetShopByNameRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopByNameRequest>(request, "GetShopByNameRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new ShopResponse { Shop = Found(db.Shops.FirstOrDefault(s => s.Url == request.Url)) };
+            }
+        }
+
+        /// <summary>The active shops.</summary>
+        public ShopsResponse GetShops(GetShopsRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopsRequest>(request, "GetShopsRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new ShopsResponse { Shops = db.Shops.Where(s => s.Active).OrderBy(s => s.Name).ToList() };
+            }
+        }
+
+        public ShopsResponse GetShopsAll(GetShopsAllRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopsAllRequest>(request, "GetShopsAllRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new ShopsResponse { Shops = db.Shops.OrderBy(s => s.Name).ToList() };
+            }
+        }
+
+        /// <summary>The shops whose name or URL contains the term, in any case.</summary>
+        public ShopsResponse SearchShops(SearchShopsRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<SearchShopsRequest>(request, "SearchShopsRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                string pattern = "%" + request.Term + "%";
+                List<Shop> shops = db.Shops
+                    .Where(s => EF.Functions.Like(s.Name, pattern) || EF.Functions.Like(s.Url, pattern))
+                    .OrderBy(s => s.Name)
+                    .ToList();
+                return new ShopsResponse { Shops = shops };
+            }
+        }
+
+        public GetShopConfigurationByKeyResponse GetShopConfigurationByKey(GetShopConfigurationByKeyRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopConfigurationByKeyRequest>(request, "GetShopConfigurationByKeyRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                ShopConfiguration configuration = db.ShopConfigurations.FirstOrDefault(c => c.ShopId == request.ShopId && c.Key == request.Key);
+                return new GetShopConfigurationByKeyResponse { ShopConfiguration = Found(configuration) };
+            }
+        }
+
+        public GetShopConfigurationsByShopAndTypeResponse GetShopConfigurationsByShopAndType(GetShopConfigurationsByShopAndTypeRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopConfigurationsByShopAndTypeRequest>(request, "GetShopConfigurationsByShopAndTypeRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                List<ShopConfiguration> configurations = db.ShopConfigurations
+                    .Where(c => c.ShopId == request.ShopId && c.Type == request.Type)
+                    .OrderBy(c => c.Key)
+                    .ToList();
+                return new GetShopConfigurationsByShopAndTypeResponse { ShopConfigurations = configurations };
+            }
+        }
+
+        public GetShopConfigurationsByShopResponse GetShopConfigurationsByShop(GetShopConfigurationsByShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopConfigurationsByShopRequest>(request, "GetShopConfigurationsByShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                List<ShopConfiguration> configurations = db.ShopConfigurations.Where(c => c.ShopId == request.ShopId).OrderBy(c => c.Key).ToList();
+                return new GetShopConfigurationsByShopResponse { ShopConfigurations = configurations };
+            }
+        }
+
+        public GetShopConfigurationByIdResponse GetShopConfigurationById(GetShopConfigurationByIdRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopConfigurationByIdRequest>(request, "GetShopConfigurationByIdRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetShopConfigurationByIdResponse { ShopConfiguration = FindConfiguration(db, request.ShopConfigurationId) };
+            }
+        }
+
+        public CreateShopConfigurationResponse CreateShopConfiguration(CreateShopConfigurationRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<CreateShopConfigurationRequest>(request, "CreateShopConfigurationRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                ShopConfiguration configuration = new ShopConfiguration
+                {
+                    ShopId = request.ShopId,
+                    Key = request.Key,
+                    Value = request.Value,
+                    Type = request.Type
+                };
+                db.ShopConfigurations.Add(configuration);
+                db.SaveChanges();
+                return new CreateShopConfigurationResponse { ShopConfiguration = configuration };
+            }
+        }
+
+        public UpdateShopConfigurationResponse UpdateShopConfiguration(UpdateShopConfigurationRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<UpdateShopConfigurationRequest>(request, "UpdateShopConfigurationRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                ShopConfiguration configuration = FindConfiguration(db, request.ShopConfigurationId);
+                configuration.Key = request.Key;
+                configuration.Value = request.Value;
+                configuration.Type = request.Type;
+                db.SaveChanges();
+                return new UpdateShopConfigurationResponse { ShopConfiguration = configuration };
+            }
+        }
+
+        public DeleteShopConfigurationResponse DeleteShopConfiguration(DeleteShopConfigurationRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<DeleteShopConfigurationRequest>(request, "DeleteShopConfigurationRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                db.ShopConfigurations.Remove(FindConfiguration(db, request.ShopConfigurationId));
+                db.SaveChanges();
+                return new DeleteShopConfigurationResponse();
+            }
+        }
+
+        /// <summary>Links a locale to the shop; a default link makes it the shop's locale.</summary>
+        public AddLocaleResponse AddLocale(AddLocaleRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<AddLocaleRequest>(request, "AddLocaleRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                Shop shop = FindShop(db, request.ShopId);
+                if (!db.Locales.Any(l => l.Id == request.LocaleId))
+                {
+                    throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.LocaleNotFound);
+                }
+
+                ShopLocale link = new ShopLocale { ShopId = shop.Id, LocaleId = request.LocaleId };
+                db.ShopLocales.Add(link);
+                SetLink(db, shop, link, request.Active, request.IsDefault);
+                db.SaveChanges();
+                return new AddLocaleResponse { ShopLocale = link };
+            }
+        }
+
+        /// <summary>Changes the active and default flags of the shop's link to the locale.</summary>
+        public ChangeLocaleResponse ChangeLocale(ChangeLocaleRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<ChangeLocaleRequest>(request, "ChangeLocaleRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                Shop shop = FindShop(db, request.ShopId);
+                ShopLocale link = FindLink(db, request.ShopId, request.LocaleId);
+                SetLink(db, shop, link, request.Active, request.IsDefault);
+                db.SaveChanges();
+                return new ChangeLocaleResponse { ShopLocale = link };
+            }
+        }
+
+        public RemoveLocaleResponse RemoveLocale(RemoveLocaleRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<RemoveLocaleRequest>(request, "RemoveLocaleRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                db.ShopLocales.Remove(FindLink(db, request.ShopId, request.LocaleId));
+                db.SaveChanges();
+                return new RemoveLocaleResponse();
+            }
+        }
+
+        /// <summary>Records what was done in the shop, by whom, now.</summary>
+        public AddActivityResponse AddActivity(AddActivityRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<AddActivityRequest>(request, "AddActivityRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                ShopActivity activity = new ShopActivity
+                {
+                    ShopId = request.ShopId,
+                    Description = request.Description,
+                    UserName = request.UserName,
+                    Date = DateTime.UtcNow
+                };
+                db.ShopActivities.Add(activity);
+                db.SaveChanges();
+                return new AddActivityResponse { ShopActivity = activity };
+            }
+        }
+
+        private static Shop FindShop(AcsContext db, long shopId)
+        {
+            return Found(db.Shops.FirstOrDefault(s => s.Id == shopId));
+        }
+
+        private static Shop Found(Shop shop)
+        {
+            if (shop == null)
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.ShopNotFound);
+            }
+
+            return shop;
+        }
+
+        private static ShopConfiguration FindConfiguration(AcsContext db, long shopConfigurationId)
+        {
+            return Found(db.ShopConfigurations.FirstOrDefault(c => c.Id == shopConfigurationId));
+        }
+
+        private static ShopConfiguration Found(ShopConfiguration configuration)
+        {
+            if (configuration == null)
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.ShopConfigurationNotFound);
+            }
+
+            return configuration;
+        }
+
+        private static ShopLocale FindLink(AcsContext db, long shopId, long localeId)
+        {
+            ShopLocale link = db.ShopLocales.FirstOrDefault(l => l.ShopId == shopId && l.LocaleId == localeId);
+            if (link == null)
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.LocaleNotFound);
+            }
+
+            return link;
+        }
+
+        /// <summary>Sets the flags of a link; the default link becomes the shop's locale, the others lose the flag.</summary>
+        private static void SetLink(AcsContext db, Shop shop, ShopLocale link, bool active, bool isDefault)
+        {
+            link.Active = active;
+            link.IsDefault = isDefault;
+            if (isDefault)
+            {
+                shop.LocaleId = link.LocaleId;
+                foreach (ShopLocale other in db.ShopLocales.Where(l => l.ShopId == shop.Id && l.LocaleId != link.LocaleId && l.IsDefault))
+                {
+                    other.IsDefault = false;
+                }
+            }
+        }
+
+        /// <summary>Sets the columns of a shop; its name is unique and its currency and locale must exist.</summary>
+        private static void Fill(AcsContext db, Shop shop, string name, string url, bool active, long? currencyId, long? localeId)
+        {
+            if (db.Shops.Any(s => s.Name == name && s.Id != shop.Id))
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.DuplicateShopName);
+            }
+
+            if (currencyId.HasValue && !db.Currencies.Any(c => c.Id == currencyId.Value))
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.CurrencyNotFound);
+            }
+
+            if (localeId.HasValue && !db.Locales.Any(l => l.Id == localeId.Value))
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.LocaleNotFound);
+            }
+
+            shop.Name = name;
+            shop.Url = url;
+            shop.Active = active;
+            shop.CurrencyId = currencyId;
+            shop.LocaleId = localeId;
+        }
+    }
+}

@@ -1,0 +1,140 @@
+namespace Telravex.Acs.Services.Tests
+{
+    using System;
+    using System.Linq;
+    using System.ServiceModel;
+    using Telravex.Acs.Dal;
+    using Telravex.Acs.Services.Messages;
+    using Telravex.Acs.Services.Messages.Shops;
+    using Xunit;
+
+    public class ShopServiceTests : TestDatabase
+    {
+        private readonly ShopService_Accessor shops = ShopService_Accessor.AttachShadow(new ShopService());
+
+        [Fact]
+        public void CreatedShopIsFoundByIdNameAndUrl()
+        {
+            Currency euro = Insert(new Currency { Code = "EUR", Name = "Euro", Active = true });
+            Locale english = Insert(new Locale { Code = "en-US", Name = "English" });
+
+            Shop shop = shops.CreateShop(new CreateShopRequest { Name = "North", Url = "north.example", Active = true, CurrencyId = euro.Id, LocaleId = english.Id }).Shop;
+
+            Assert.Equal(euro.Id, shops.GetShop(new GetShopRequest { ShopId = shop.Id }).Shop.CurrencyId);
+            Assert.Equal(english.Id, shops.GetShopByName(new GetShopByNameRequest { Name = "North" }).Shop.LocaleId);
+            Assert.Equal(shop.Id, shops.GetShopByUrl(new GetShopByNameRequest { Url = "north.example" }).Shop.Id);
+        }
+
+        [Fact]
+        public void UpdateShopChangesItAndDeleteShopRemovesIt()
+        {
+            Shop shop = shops.CreateShop(new CreateShopRequest { Name = "North", Active = true }).Shop;
+
+            shops.UpdateShop(new UpdateShopRequest { ShopId = shop.Id, Name = "South", Url = "south.example", Active = false });
+            Shop updated = shops.GetShop(new GetShopRequest { ShopId = shop.Id }).Shop;
+            Assert.Equal("South", updated.Name);
+            Assert.False(updated.Active);
+
+            shops.DeleteShop(new DeleteShopRequest { ShopId = shop.Id });
+            Assert.Empty(shops.GetShopsAll(new GetShopsAllRequest()).Shops);
+        }
+
+        [Fact]
+        public void ListsAnswerTheActiveShopsAllShopsAndThoseMatchingATerm()
+        {
+            shops.CreateShop(new CreateShopRequest { Name = "North", Url = "north.example", Active = true });
+            shops.CreateShop(new CreateShopRequest { Name = "South", Url = "south.test", Active = false });
+
+            Assert.Equal(new[] { "North" }, shops.GetShops(new GetShopsRequest()).Shops.Select(s => s.Name));
+            Assert.Equal(2, shops.GetShopsAll(new GetShopsAllRequest()).Shops.Count);
+            Assert.Equal(new[] { "North" }, shops.SearchShops(new SearchShopsRequest { Term = "NOR" }).Shops.Select(s => s.Name));
+            Assert.Equal(new[] { "South" }, shops.SearchShops(new SearchShopsRequest { Term = ".test" }).Shops.Select(s => s.Name));
+        }
+
+        [Fact]
+        public void ShopConfigurationRowsAreCreatedReadChangedAndDeleted()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            ShopConfiguration host = shops.CreateShopConfiguration(new CreateShopConfigurationRequest { ShopId = shopId, Key = "SmtpHost", Value = "localhost", Type = "Mail" }).ShopConfiguration;
+            shops.CreateShopConfiguration(new CreateShopConfigurationRequest { ShopId = shopId, Key = "Title", Value = "North", Type = "Site" });
+
+            Assert.Equal("localhost", shops.GetShopConfigurationByKey(new GetShopConfigurationByKeyRequest { ShopId = shopId, Key = "SmtpHost" }).ShopConfiguration.Value);
+            Assert.Equal(new[] { "SmtpHost" }, shops.GetShopConfigurationsByShopAndType(new GetShopConfigurationsByShopAndTypeRequest { ShopId = shopId, Type = "Mail" }).ShopConfigurations.Select(c => c.Key));
+            Assert.Equal(2, shops.GetShopConfigurationsByShop(new GetShopConfigurationsByShopRequest { ShopId = shopId }).ShopConfigurations.Count);
+
+            shops.UpdateShopConfiguration(new UpdateShopConfigurationRequest { ShopConfigurationId = host.Id, Key = "SmtpHost", Value = "mail.example", Type = "Mail" });
+            Assert.Equal("mail.example", shops.GetShopConfigurationById(new GetShopConfigurationByIdRequest { ShopConfigurationId = host.Id }).ShopConfiguration.Value);
+
+            shops.DeleteShopConfiguration(new DeleteShopConfigurationRequest { ShopConfigurationId = host.Id });
+            Assert.Single(shops.GetShopConfigurationsByShop(new GetShopConfigurationsByShopRequest { ShopId = shopId }).ShopConfigurations);
+        }
+
+        [Fact]
+        public void LocalesAreLinkedChangedAndRemoved()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            Locale english = Insert(new Locale { Code = "en-US", Name = "English" });
+            Locale french = Insert(new Locale { Code = "fr-FR", Name = "French" });
+            shops.AddLocale(new AddLocaleRequest { ShopId = shopId, LocaleId = english.Id, Active = true, IsDefault = true });
+            shops.AddLocale(new AddLocaleRequest { ShopId = shopId, LocaleId = french.Id, Active = false });
+
+            ShopLocale changed = shops.ChangeLocale(new ChangeLocaleRequest { ShopId = shopId, LocaleId = french.Id, Active = true, IsDefault = true }).ShopLocale;
+            Assert.True(changed.Active);
+            Assert.Equal(french.Id, shops.GetShop(new GetShopRequest { ShopId = shopId }).Shop.LocaleId);
+
+            shops.RemoveLocale(new RemoveLocaleRequest { ShopId = shopId, LocaleId = english.Id });
+            using (AcsContext db = new AcsContext())
+            {
+                ShopLocale left = Assert.Single(db.ShopLocales.Where(l => l.ShopId == shopId).ToList());
+                Assert.Equal(french.Id, left.LocaleId);
+                Assert.True(left.IsDefault);
+            }
+        }
+
+        [Fact]
+        public void AddActivityRecordsWhatWhoAndWhen()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+
+            ShopActivity activity = shops.AddActivity(new AddActivityRequest { ShopId = shopId, Description = "Prices changed", UserName = "admin" }).ShopActivity;
+
+            Assert.Equal("admin", activity.UserName);
+            Assert.InRange(activity.Date, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow);
+            using (AcsContext db = new AcsContext())
+            {
+                Assert.Equal("Prices changed", db.ShopActivities.Single(a => a.ShopId == shopId).Description);
+            }
+        }
+
+        [Fact]
+        public void ADuplicateShopNameIsRefused()
+        {
+            shops.CreateShop(new CreateShopRequest { Name = "North" });
+
+            FaultException<ShopsFault> fault = Assert.Throws<FaultException<ShopsFault>>(() => shops.CreateShop(new CreateShopRequest { Name = "North" }));
+            Assert.Equal(ShopsFault.FaultDetail.DuplicateShopName, fault.Detail.Error);
+        }
+
+        [Fact]
+        public void MissingRowsGiveTheShopsFaultNamingThem()
+        {
+            Assert.Equal(ShopsFault.FaultDetail.ShopNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetShop(new GetShopRequest { ShopId = 42 })).Detail.Error);
+            Assert.Equal(ShopsFault.FaultDetail.CurrencyNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.CreateShop(new CreateShopRequest { Name = "North", CurrencyId = 42 })).Detail.Error);
+            Assert.Equal(ShopsFault.FaultDetail.ShopConfigurationNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetShopConfigurationById(new GetShopConfigurationByIdRequest { ShopConfigurationId = 42 })).Detail.Error);
+
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            Assert.Equal(ShopsFault.FaultDetail.LocaleNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.AddLocale(new AddLocaleRequest { ShopId = shopId, LocaleId = 42 })).Detail.Error);
+        }
+
+        [Fact]
+        public void ARequestWithoutItsRequiredFieldIsRefused()
+        {
+            FaultException<ValidationFault> fault = Assert.Throws<FaultException<ValidationFault>>(() => shops.CreateShop(new CreateShopRequest { Url = "north.example" }));
+            Assert.Contains("Name", fault.Detail.Errors[0]);
+        }
+    }
+}
