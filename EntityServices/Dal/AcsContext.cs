@@ -35,6 +35,12 @@ namespace Telravex.Acs.Dal
 
         public DbSet<Manufacturer> Manufacturers { get; set; }
 
+        public DbSet<DepartmentTranslation> DepartmentTranslations { get; set; }
+
+        public DbSet<Image> Images { get; set; }
+
+        public DbSet<ManufacturerDiscount> ManufacturerDiscounts { get; set; }
+
         // Products and product types
         public DbSet<Product> Products { get; set; }
 
@@ -57,6 +63,7 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<Currency>().HasIndex(c => c.Code).IsUnique();
 
             // Departments and manufacturers
+            modelBuilder.Entity<DepartmentTranslation>().HasIndex(t => new { t.DepartmentId, t.LocaleId }).IsUnique();
 
             // Products and product types
 
