@@ -41,6 +41,12 @@ namespace Telravex.Acs.Dal
 
         public DbSet<Manufacturer> Manufacturers { get; set; }
 
+        public DbSet<DepartmentTranslation> DepartmentTranslations { get; set; }
+
+        public DbSet<Image> Images { get; set; }
+
+        public DbSet<ManufacturerDiscount> ManufacturerDiscounts { get; set; }
+
         // Products and product types
         public DbSet<Product> Products { get; set; }
 
@@ -65,6 +71,7 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<Shop>().HasIndex(s => s.Name).IsUnique();
 
             // Departments and manufacturers
+            modelBuilder.Entity<DepartmentTranslation>().HasIndex(t => new { t.DepartmentId, t.LocaleId }).IsUnique();
 
             // Products and product types
 
