@@ -1,210 +1,300 @@
 namespace Telravex.Acs.Services.Messages.CustomerGroups
 {
+    using System.Collections.Generic;
+    using Telravex.Acs.Dal;
+
     public class AddCustomerToGroupsRequest
     {
+        public long CustomerId { get; set; }
+
+        public List<long> CustomerGroupIds { get; set; }
     }
 
+    /// <summary>The groups of the customer.</summary>
     public class AddCustomerToGroupsResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class AddCustomersToGroupRequest
     {
+        public long CustomerGroupId { get; set; }
+
+        public List<long> CustomerIds { get; set; }
     }
 
+    /// <summary>The customers of the group.</summary>
     public class AddCustomersToGroupResponse
     {
+        public List<Customer> Customers { get; set; }
     }
 
     public class AddDepartmentToGroupsRequest
     {
+        public long DepartmentId { get; set; }
+
+        public List<long> CustomerGroupIds { get; set; }
     }
 
+    /// <summary>The groups of the department.</summary>
     public class AddDepartmentToGroupsResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class AddProductToGroupsRequest
     {
+        public long ProductId { get; set; }
+
+        public List<long> CustomerGroupIds { get; set; }
     }
 
+    /// <summary>The groups of the product.</summary>
     public class AddProductToGroupsResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class CreateCustomerGroupDiscountRequest
     {
+        public long CustomerGroupId { get; set; }
+
+        public decimal Percent { get; set; }
     }
 
     public class CreateCustomerGroupDiscountResponse
     {
+        public CustomerGroupDiscount CustomerGroupDiscount { get; set; }
     }
 
     public class CreateCustomerGroupRequest
     {
+        public long ShopId { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class CreateCustomerGroupResponse
     {
+        public CustomerGroup CustomerGroup { get; set; }
     }
 
     public class DeleteCustomerGroupDiscountRequest
     {
+        public long Id { get; set; }
     }
 
     public class DeleteCustomerGroupDiscountResponse
     {
+        public bool Deleted { get; set; }
     }
 
     public class DeleteCustomerGroupRequest
     {
+        public long Id { get; set; }
     }
 
     public class DeleteCustomerGroupResponse
     {
+        public bool Deleted { get; set; }
     }
 
     public class GetCustomerGroupDiscountByGroupRequest
     {
+        public long CustomerGroupId { get; set; }
     }
 
     public class GetCustomerGroupDiscountByGroupResponse
     {
+        public CustomerGroupDiscount CustomerGroupDiscount { get; set; }
     }
 
     public class GetCustomerGroupDiscountByIdRequest
     {
+        public long Id { get; set; }
     }
 
     public class GetCustomerGroupDiscountByIdResponse
     {
+        public CustomerGroupDiscount CustomerGroupDiscount { get; set; }
     }
 
     public class GetCustomerGroupDiscountByShopRequest
     {
+        public long ShopId { get; set; }
     }
 
     public class GetCustomerGroupDiscountByShopResponse
     {
+        public List<CustomerGroupDiscount> CustomerGroupDiscounts { get; set; }
     }
 
     public class GetCustomerGroupRequest
     {
+        public long Id { get; set; }
     }
 
     public class GetCustomerGroupResponse
     {
+        public CustomerGroup CustomerGroup { get; set; }
     }
 
     public class GetCustomerGroupsByDepartmentRequest
     {
+        public long DepartmentId { get; set; }
     }
 
     public class GetCustomerGroupsByDepartmentResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class GetCustomerGroupsByProductRequest
     {
+        public long ProductId { get; set; }
     }
 
     public class GetCustomerGroupsByProductResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class GetCustomerGroupsForAssociationRequest
     {
+        public long CustomerId { get; set; }
     }
 
+    /// <summary>The groups of the customer's shop, and the ids of those the customer is in.</summary>
     public class GetCustomerGroupsForAssociationResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
+
+        public List<long> AssociatedCustomerGroupIds { get; set; }
     }
 
     public class GetCustomerGroupsForDepartmentAssociationRequest
     {
+        public long DepartmentId { get; set; }
     }
 
+    /// <summary>The groups of the department's shop, and the ids of those the department is in.</summary>
     public class GetCustomerGroupsForDepartmentAssociationResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
+
+        public List<long> AssociatedCustomerGroupIds { get; set; }
     }
 
     public class GetCustomerGroupsForProductAssociationRequest
     {
+        public long ProductId { get; set; }
     }
 
+    /// <summary>The groups of the product's shop, and the ids of those the product is in.</summary>
     public class GetCustomerGroupsForProductAssociationResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
+
+        public List<long> AssociatedCustomerGroupIds { get; set; }
     }
 
     public class GetCustomerGroupsRequest
     {
+        public long ShopId { get; set; }
     }
 
     public class GetCustomerGroupsResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class GetCustomersByGroupRequest
     {
+        public long CustomerGroupId { get; set; }
     }
 
     public class GetCustomersByGroupResponse
     {
+        public List<Customer> Customers { get; set; }
     }
 
     public class GetUnAssociatedCustomerGroupsByDepartmentRequest
     {
+        public long DepartmentId { get; set; }
     }
 
     public class GetUnAssociatedCustomerGroupsByDepartmentResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class GetUnAssociatedCustomerGroupsByProductRequest
     {
+        public long ProductId { get; set; }
     }
 
     public class GetUnAssociatedCustomerGroupsByProductResponse
     {
+        public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
     public class RemoveCustomerFromGroupRequest
     {
+        public long CustomerId { get; set; }
+
+        public long CustomerGroupId { get; set; }
     }
 
     public class RemoveCustomerFromGroupResponse
     {
+        public bool Removed { get; set; }
     }
 
     public class RemoveFromDepartmentRequest
     {
+        public long DepartmentId { get; set; }
+
+        public long CustomerGroupId { get; set; }
     }
 
     public class RemoveFromDepartmentResponse
     {
+        public bool Removed { get; set; }
     }
 
     public class RemoveFromProductRequest
     {
+        public long ProductId { get; set; }
+
+        public long CustomerGroupId { get; set; }
     }
 
     public class RemoveFromProductResponse
     {
+        public bool Removed { get; set; }
     }
 
     public class UpdateCustomerGroupDiscountRequest
     {
+        public long Id { get; set; }
+
+        public decimal Percent { get; set; }
     }
 
     public class UpdateCustomerGroupDiscountResponse
     {
+        public CustomerGroupDiscount CustomerGroupDiscount { get; set; }
     }
 
     public class UpdateCustomerGroupRequest
     {
+        public long Id { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class UpdateCustomerGroupResponse
     {
+        public CustomerGroup CustomerGroup { get; set; }
     }
 }

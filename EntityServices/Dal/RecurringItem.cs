@@ -1,0 +1,38 @@
+namespace Telravex.Acs.Dal
+{
+    using System;
+
+    /// <summary>A product variation that a customer orders again and again, by a recurring profile.</summary>
+    public class RecurringItem
+    {
+        public long Id { get; set; }
+
+        public long CustomerId { get; set; }
+
+        public long ProductVariationId { get; set; }
+
+        public long RecurringProfileId { get; set; }
+
+        public int Quantity { get; set; }
+
+        public DateTime NextDate { get; set; }
+
+        public long? ShippingContactId { get; set; }
+
+        public bool Active { get; set; }
+    }
+
+    /// <summary>The card that a customer's recurring orders are paid with.</summary>
+    public class PaymentProfile
+    {
+        public long Id { get; set; }
+
+        public long CustomerId { get; set; }
+
+        public string CardHolderName { get; set; }
+
+        public string CardNumber { get; set; }
+
+        public DateTime ExpiryDate { get; set; }
+    }
+}
