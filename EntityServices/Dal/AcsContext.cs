@@ -40,6 +40,24 @@ namespace Telravex.Acs.Dal
 
         public DbSet<ProductType> ProductTypes { get; set; }
 
+        public DbSet<ProductTranslation> ProductTranslations { get; set; }
+
+        public DbSet<ProductDepartment> ProductDepartments { get; set; }
+
+        public DbSet<ProductRelation> ProductRelations { get; set; }
+
+        public DbSet<ProductGroupMember> ProductGroupMembers { get; set; }
+
+        public DbSet<ProductImage> ProductImages { get; set; }
+
+        public DbSet<ProductDigitalDownload> ProductDigitalDownloads { get; set; }
+
+        public DbSet<ProductTypeAttribute> ProductTypeAttributes { get; set; }
+
+        public DbSet<ProductTypingValue> ProductTypingValues { get; set; }
+
+        public DbSet<Inventory> Inventories { get; set; }
+
         // Product variations and prices
         public DbSet<ProductVariation> ProductVariations { get; set; }
 
@@ -59,6 +77,13 @@ namespace Telravex.Acs.Dal
             // Departments and manufacturers
 
             // Products and product types
+            modelBuilder.Entity<ProductTranslation>().HasIndex(t => new { t.ProductId, t.LocaleId }).IsUnique();
+            modelBuilder.Entity<ProductDepartment>().HasIndex(d => new { d.ProductId, d.DepartmentId }).IsUnique();
+            modelBuilder.Entity<ProductRelation>().HasIndex(r => new { r.ProductId, r.RelatedProductId }).IsUnique();
+            modelBuilder.Entity<ProductGroupMember>().HasIndex(m => m.ProductId).IsUnique();
+            modelBuilder.Entity<ProductType>().HasIndex(t => new { t.ShopId, t.Name }).IsUnique();
+            modelBuilder.Entity<ProductTypingValue>().HasIndex(v => new { v.ProductId, v.ProductTypeAttributeId }).IsUnique();
+            modelBuilder.Entity<Inventory>().HasIndex(i => i.ProductVariationId).IsUnique();
 
             // Product variations and prices
         }

@@ -8,7 +8,8 @@ namespace Telravex.Acs.Services.Messages.ProductTyping
             ProductTypeNotFound,
             DuplicateProductTypeName,
             ProductTypeInUse,
-            ProductNotFound
+            ProductNotFound,
+            AttributeNotFound
         }
 
         public FaultDetail Error { get; set; }

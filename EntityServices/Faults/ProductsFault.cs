@@ -10,7 +10,10 @@ namespace Telravex.Acs.Services.Messages.Products
             LocaleNotFound,
             ImageNotFound,
             DigitalDownloadNotFound,
-            InventoryNotFound
+            InventoryNotFound,
+            TranslationNotFound,
+            ProductVariationNotFound,
+            DuplicateProductId
         }
 
         public FaultDetail Error { get; set; }
