@@ -43,6 +43,10 @@ namespace Telravex.Acs.Dal
         // Product variations and prices
         public DbSet<ProductVariation> ProductVariations { get; set; }
 
+        public DbSet<ProductPrice> ProductPrices { get; set; }
+
+        public DbSet<PriceTier> PriceTiers { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -61,6 +65,9 @@ namespace Telravex.Acs.Dal
             // Products and product types
 
             // Product variations and prices
+            modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
+            modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
+            modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
         }
     }
 }
