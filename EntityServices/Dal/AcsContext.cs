@@ -73,6 +73,10 @@ namespace Telravex.Acs.Dal
         // Product variations and prices
         public DbSet<ProductVariation> ProductVariations { get; set; }
 
+        public DbSet<ProductPrice> ProductPrices { get; set; }
+
+        public DbSet<PriceTier> PriceTiers { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -101,6 +105,9 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<Inventory>().HasIndex(i => i.ProductVariationId).IsUnique();
 
             // Product variations and prices
+            modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
+            modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
+            modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
         }
     }
 }
