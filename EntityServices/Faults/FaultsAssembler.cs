@@ -40,6 +40,12 @@ namespace Telravex.Acs.Services.Faults
             return new FaultException<ValidationFault>(new ValidationFault { Errors = ex.Errors }, new FaultReason(ex.Message));
         }
 
+        /// <summary>The validation fault of a request of the type named that breaks one rule of its area.</summary>
+        public static FaultException<ValidationFault> MakeValidationFaultException(string typeName, string error)
+        {
+            return MakeValidationFaultException(new ValidationException(typeName, new[] { error }));
+        }
+
         public static FaultException<CarrierFault> MakeCarriersFaultException(CarrierFault.FaultDetail detail)
         {
             return Make(new CarrierFault { Error = detail }, detail.ToString(), null);

@@ -2,12 +2,9 @@ namespace Telravex.Acs.Services
 {
     using System.Collections.Generic;
     using System.Linq;
-    using System.ServiceModel;
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
-    using Telravex.Acs.Services.Messages;
     using Telravex.Acs.Services.Messages.Currencies;
-    using Telravex.Exceptions;
 
     /// <summary>Currencies by their ISO code; codes are unique.</summary>
     public class CurrencyService : ICurrencyService
@@ -19,7 +16,7 @@ namespace Telravex.Acs.Services
             {
                 if (db.Currencies.Any(c => c.Code == request.Code))
                 {
-                    throw Fault("CreateCurrencyRequest", "A currency with the code " + request.Code + " exists already.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreateCurrencyRequest", "A currency with the code " + request.Code + " exists already.");
                 }
 
                 Currency currency = new Currency { Code = request.Code, Name = request.Name, Symbol = request.Symbol, Active = request.Active };
@@ -37,12 +34,12 @@ namespace Telravex.Acs.Services
                 Currency currency = db.Currencies.FirstOrDefault(c => c.Id == request.CurrencyId);
                 if (currency == null)
                 {
-                    throw Fault("UpdateCurrencyRequest", "There is no currency " + request.CurrencyId + ".");
+                    throw FaultsAssembler.MakeValidationFaultException("UpdateCurrencyRequest", "There is no currency " + request.CurrencyId + ".");
                 }
 
                 if (db.Currencies.Any(c => c.Code == request.Code && c.Id != request.CurrencyId))
                 {
-                    throw Fault("UpdateCurrencyRequest", "A currency with the code " + request.Code + " exists already.");
+                    throw FaultsAssembler.MakeValidationFaultException("UpdateCurrencyRequest", "A currency with the code " + request.Code + " exists already.");
                 }
 
                 currency.Code = request.Code;
@@ -62,7 +59,7 @@ namespace Telravex.Acs.Services
                 Currency currency = db.Currencies.FirstOrDefault(c => c.Id == request.CurrencyId);
                 if (currency == null)
                 {
-                    throw Fault("DeleteCurrencyRequest", "There is no currency " + request.CurrencyId + ".");
+                    throw FaultsAssembler.MakeValidationFaultException("DeleteCurrencyRequest", "There is no currency " + request.CurrencyId + ".");
                 }
 
                 db.Currencies.Remove(currency);
@@ -115,15 +112,10 @@ namespace Telravex.Acs.Services
             Currency currency = db.Currencies.FirstOrDefault(c => c.Code == code);
             if (currency == null)
             {
-                throw Fault(requestName, "There is no currency with the code " + code + ".");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "There is no currency with the code " + code + ".");
             }
 
             return currency;
-        }
-
-        private static FaultException<ValidationFault> Fault(string requestName, string error)
-        {
-            return FaultsAssembler.MakeValidationFaultException(new ValidationException(requestName, new[] { error }));
         }
     }
 }

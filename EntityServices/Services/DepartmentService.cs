@@ -8,7 +8,6 @@ namespace Telravex.Acs.Services
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
     using Telravex.Acs.Services.Messages.Departments;
-    using Telravex.Exceptions;
 
     /// <summary>The departments of each shop: a tree with a name and description per locale, an image and an active flag.</summary>
     public class DepartmentService : IDepartmentService
@@ -18,24 +17,24 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<CreateDepartmentWithIdRequest>(request, "CreateDepartmentWithIdRequest");
             if (request.Translations.Any(t => t == null || string.IsNullOrWhiteSpace(t.Name)))
             {
-                throw Fault("CreateDepartmentWithIdRequest", "Each translation needs a name.");
+                throw FaultsAssembler.MakeValidationFaultException("CreateDepartmentWithIdRequest", "Each translation needs a name.");
             }
 
             using (AcsContext db = new AcsContext())
             {
                 if (db.Departments.Any(d => d.Id == request.Id))
                 {
-                    throw Fault("CreateDepartmentWithIdRequest", "Department id already in use.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreateDepartmentWithIdRequest", "Department id already in use.");
                 }
 
                 if (!db.Shops.Any(s => s.Id == request.ShopId))
                 {
-                    throw Fault("CreateDepartmentWithIdRequest", "Shop not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreateDepartmentWithIdRequest", "Shop not found.");
                 }
 
                 if (request.ParentId.HasValue && !db.Departments.Any(d => d.Id == request.ParentId.Value && d.ShopId == request.ShopId))
                 {
-                    throw Fault("CreateDepartmentWithIdRequest", "Parent department not found in the shop.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreateDepartmentWithIdRequest", "Parent department not found in the shop.");
                 }
 
                 using (IDbContextTransaction transaction = db.Database.BeginTransaction())
@@ -118,7 +117,7 @@ namespace Telravex.Acs.Services
                 Image image = db.Images.Find(imageId);
                 if (image == null)
                 {
-                    throw Fault("ImageId", "Image not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("ImageId", "Image not found.");
                 }
 
                 return image.Url;
@@ -135,7 +134,7 @@ namespace Telravex.Acs.Services
                 locale = db.Locales.Find(localeId);
                 if (locale == null)
                 {
-                    throw Fault("LocaleId", "Locale not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("LocaleId", "Locale not found.");
                 }
 
                 departments = (from d in db.Departments
@@ -171,16 +170,11 @@ namespace Telravex.Acs.Services
                 Department department = db.Departments.Find(id);
                 if (department == null)
                 {
-                    throw Fault(requestName, "Department not found.");
+                    throw FaultsAssembler.MakeValidationFaultException(requestName, "Department not found.");
                 }
 
                 return department;
             }
-        }
-
-        private static Exception Fault(string typeName, string problem)
-        {
-            return FaultsAssembler.MakeValidationFaultException(new ValidationException(typeName, new[] { problem }));
         }
     }
 }

@@ -5,7 +5,6 @@ namespace Telravex.Acs.Services
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
     using Telravex.Acs.Services.Messages.Locales;
-    using Telravex.Exceptions;
 
     /// <summary>Locales by their culture code, and the locales that a shop offers.</summary>
     public class LocaleService : ILocaleService
@@ -18,8 +17,7 @@ namespace Telravex.Acs.Services
                 Locale locale = db.Locales.FirstOrDefault(l => l.Id == request.LocaleId);
                 if (locale == null)
                 {
-                    throw FaultsAssembler.MakeValidationFaultException(
-                        new ValidationException("GetLocaleRequest", new[] { "There is no locale " + request.LocaleId + "." }));
+                    throw FaultsAssembler.MakeValidationFaultException("GetLocaleRequest", "There is no locale " + request.LocaleId + ".");
                 }
 
                 return new LocaleResponse { Locale = locale };

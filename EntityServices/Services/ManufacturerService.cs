@@ -7,7 +7,6 @@ namespace Telravex.Acs.Services
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
     using Telravex.Acs.Services.Messages.Manufacturers;
-    using Telravex.Exceptions;
 
     /// <summary>The manufacturers of each shop, unique by name, and their discounts.</summary>
     public class ManufacturerService : IManufacturerService
@@ -25,12 +24,12 @@ namespace Telravex.Acs.Services
             {
                 if (!db.Shops.Any(s => s.Id == request.ShopId))
                 {
-                    throw Fault("CreateManufacturerRequest", "Shop not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreateManufacturerRequest", "Shop not found.");
                 }
 
                 if (db.Manufacturers.Any(m => m.ShopId == request.ShopId && m.Name == request.Name))
                 {
-                    throw Fault("CreateManufacturerRequest", duplicateManufacturerException);
+                    throw FaultsAssembler.MakeValidationFaultException("CreateManufacturerRequest", duplicateManufacturerException);
                 }
 
                 Manufacturer manufacturer = new Manufacturer { ShopId = request.ShopId, Name = request.Name, Active = request.Active };
@@ -48,7 +47,7 @@ namespace Telravex.Acs.Services
                 Manufacturer manufacturer = FindManufacturer(db, request.Id, "UpdateManufacturerRequest");
                 if (db.Manufacturers.Any(m => m.ShopId == manufacturer.ShopId && m.Name == request.Name && m.Id != request.Id))
                 {
-                    throw Fault("UpdateManufacturerRequest", duplicateManufacturerException);
+                    throw FaultsAssembler.MakeValidationFaultException("UpdateManufacturerRequest", duplicateManufacturerException);
                 }
 
                 manufacturer.Name = request.Name;
@@ -87,7 +86,7 @@ namespace Telravex.Acs.Services
                 Manufacturer manufacturer = db.Manufacturers.FirstOrDefault(m => m.ShopId == request.ShopId && m.Name == request.Name);
                 if (manufacturer == null)
                 {
-                    throw Fault("ManufacturerReadByNameRequest", "Manufacturer not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("ManufacturerReadByNameRequest", "Manufacturer not found.");
                 }
 
                 return new ManufacturerReadByNameResponse { Manufacturer = manufacturer };
@@ -193,7 +192,7 @@ namespace Telravex.Acs.Services
                 DateTime now = DateTime.Now;
                 if (discount.StartDate <= now && now <= discount.EndDate)
                 {
-                    throw Fault("ManufacturerDeleteDiscountRequest", DiscountInUse);
+                    throw FaultsAssembler.MakeValidationFaultException("ManufacturerDeleteDiscountRequest", DiscountInUse);
                 }
 
                 db.ManufacturerDiscounts.Remove(discount);
@@ -207,7 +206,7 @@ namespace Telravex.Acs.Services
             Manufacturer manufacturer = db.Manufacturers.Find(id);
             if (manufacturer == null)
             {
-                throw Fault(requestName, "Manufacturer not found.");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "Manufacturer not found.");
             }
 
             return manufacturer;
@@ -218,7 +217,7 @@ namespace Telravex.Acs.Services
             ManufacturerDiscount discount = db.ManufacturerDiscounts.Find(id);
             if (discount == null)
             {
-                throw Fault(requestName, "Manufacturer discount not found.");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "Manufacturer discount not found.");
             }
 
             return discount;
@@ -228,13 +227,8 @@ namespace Telravex.Acs.Services
         {
             if (!db.Currencies.Any(c => c.Id == currencyId))
             {
-                throw Fault(requestName, "Currency not found.");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "Currency not found.");
             }
-        }
-
-        private static Exception Fault(string typeName, string problem)
-        {
-            return FaultsAssembler.MakeValidationFaultException(new ValidationException(typeName, new[] { problem }));
         }
     }
 }

@@ -2,12 +2,9 @@ namespace Telravex.Acs.Services
 {
     using System.Collections.Generic;
     using System.Linq;
-    using System.ServiceModel;
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
-    using Telravex.Acs.Services.Messages;
     using Telravex.Acs.Services.Messages.PriceTier;
-    using Telravex.Exceptions;
 
     /// <summary>
     /// The quantity breaks of a shop: from a minimum quantity on, a percentage off the price. The area has no
@@ -22,7 +19,7 @@ namespace Telravex.Acs.Services
             {
                 if (!db.Shops.Any(s => s.Id == request.ShopId))
                 {
-                    throw Invalid("CreatePriceTierRequest", "Shop " + request.ShopId + " not found.");
+                    throw FaultsAssembler.MakeValidationFaultException("CreatePriceTierRequest", "Shop " + request.ShopId + " not found.");
                 }
 
                 CheckQuantityIsFree(db, "CreatePriceTierRequest", request.ShopId, request.MinimumQuantity, 0);
@@ -88,7 +85,7 @@ namespace Telravex.Acs.Services
             PriceTier tier = db.PriceTiers.Find(id);
             if (tier == null)
             {
-                throw Invalid(requestName, "Price tier " + id + " not found.");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "Price tier " + id + " not found.");
             }
 
             return tier;
@@ -99,13 +96,8 @@ namespace Telravex.Acs.Services
         {
             if (db.PriceTiers.Any(t => t.ShopId == shopId && t.MinimumQuantity == minimumQuantity && t.Id != tierId))
             {
-                throw Invalid(requestName, "The shop has a price tier from quantity " + minimumQuantity + " already.");
+                throw FaultsAssembler.MakeValidationFaultException(requestName, "The shop has a price tier from quantity " + minimumQuantity + " already.");
             }
-        }
-
-        private static FaultException<ValidationFault> Invalid(string requestName, string error)
-        {
-            return FaultsAssembler.MakeValidationFaultException(new ValidationException(requestName, new[] { error }));
         }
     }
 }
