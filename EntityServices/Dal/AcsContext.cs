@@ -80,6 +80,11 @@ namespace Telravex.Acs.Dal
         // Orders
         public DbSet<Order> Orders { get; set; }
 
+        // Affiliates and their prices
+        public DbSet<Affiliate> Affiliates { get; set; }
+
+        public DbSet<AffiliatePrice> AffiliatePrices { get; set; }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseSqlite(ConnectionString);
@@ -108,6 +113,9 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
             modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
             modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
+
+            // Affiliates and their prices
+            modelBuilder.Entity<Affiliate>().HasIndex(a => new { a.ShopId, a.Code }).IsUnique();
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Telravex.Acs.Dal
         public bool Active { get; set; }
     }
 
-    /// <summary>What an affiliate is paid, in a currency.</summary>
+    /// <summary>What an affiliate earns on a sale it sent, in a currency: an amount, or a percentage of the sale.</summary>
     public class AffiliatePrice
     {
         public long Id { get; set; }
@@ -26,5 +26,7 @@ namespace Telravex.Acs.Dal
         public string CurrencyCode { get; set; }
 
         public decimal Price { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 }

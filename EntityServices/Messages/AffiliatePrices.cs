@@ -1,14 +1,19 @@
 namespace Telravex.Acs.Services.Messages.AffiliatePrices
 {
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class AddAffiliatePriceRequest
     {
         public long AffiliateId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class AddAffiliatePriceResponse
@@ -20,6 +25,7 @@ namespace Telravex.Acs.Services.Messages.AffiliatePrices
     {
         public long AffiliateId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
@@ -42,9 +48,13 @@ namespace Telravex.Acs.Services.Messages.AffiliatePrices
     {
         public long AffiliateId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class UpdateAffiliatePriceByCurrencyResponse
@@ -56,7 +66,10 @@ namespace Telravex.Acs.Services.Messages.AffiliatePrices
     {
         public long Id { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class UpdateAffiliatePriceResponse

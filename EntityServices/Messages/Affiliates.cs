@@ -1,14 +1,17 @@
 namespace Telravex.Acs.Services.Messages.Affiliates
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreateAffiliateRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
+        [Required]
         public string Code { get; set; }
 
         public string Email { get; set; }
@@ -35,6 +38,7 @@ namespace Telravex.Acs.Services.Messages.Affiliates
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Code { get; set; }
     }
 
@@ -43,6 +47,7 @@ namespace Telravex.Acs.Services.Messages.Affiliates
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string SearchTerm { get; set; }
     }
 
@@ -65,8 +70,10 @@ namespace Telravex.Acs.Services.Messages.Affiliates
     {
         public long Id { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
+        [Required]
         public string Code { get; set; }
 
         public string Email { get; set; }
