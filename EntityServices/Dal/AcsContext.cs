@@ -77,6 +77,17 @@ namespace Telravex.Acs.Dal
 
         public DbSet<PriceTier> PriceTiers { get; set; }
 
+        // Carriers, shipping methods and their prices
+        public DbSet<Carrier> Carriers { get; set; }
+
+        public DbSet<ShippingMethod> ShippingMethods { get; set; }
+
+        public DbSet<ShippingMethodPrice> ShippingMethodPrices { get; set; }
+
+        public DbSet<Shipment> Shipments { get; set; }
+
+        public DbSet<ShipLabel> ShipLabels { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -103,6 +114,11 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<ProductType>().HasIndex(t => new { t.ShopId, t.Name }).IsUnique();
             modelBuilder.Entity<ProductTypingValue>().HasIndex(v => new { v.ProductId, v.ProductTypeAttributeId }).IsUnique();
             modelBuilder.Entity<Inventory>().HasIndex(i => i.ProductVariationId).IsUnique();
+
+            // Carriers, shipping methods and their prices
+            modelBuilder.Entity<Carrier>().HasIndex(c => new { c.ShopId, c.Name }).IsUnique();
+            modelBuilder.Entity<ShippingMethodPrice>().HasOne<ShippingMethod>().WithMany().HasForeignKey(p => p.ShippingMethodId);
+            modelBuilder.Entity<ShippingMethodPrice>().HasIndex(p => new { p.ShippingMethodId, p.CurrencyCode }).IsUnique();
 
             // Product variations and prices
             modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);

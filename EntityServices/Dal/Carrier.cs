@@ -9,6 +9,9 @@ namespace Telravex.Acs.Dal
 
         public string Name { get; set; }
 
+        /// <summary>The address of the carrier's page that tracks a parcel.</summary>
+        public string TrackingUrl { get; set; }
+
         public bool Active { get; set; }
     }
 }

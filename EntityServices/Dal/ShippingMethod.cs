@@ -11,6 +11,9 @@ namespace Telravex.Acs.Dal
 
         public string Name { get; set; }
 
+        /// <summary>The days a parcel takes to arrive: the service level that eShip rates.</summary>
+        public int DeliveryDays { get; set; }
+
         public bool Active { get; set; }
     }
 
@@ -24,6 +27,20 @@ namespace Telravex.Acs.Dal
         public string CurrencyCode { get; set; }
 
         public decimal Price { get; set; }
+    }
+
+    /// <summary>A parcel sent by a shipping method from one address to another.</summary>
+    public class Shipment
+    {
+        public long Id { get; set; }
+
+        public long ShippingMethodId { get; set; }
+
+        public string ShipFrom { get; set; }
+
+        public string ShipTo { get; set; }
+
+        public decimal Weight { get; set; }
     }
 
     /// <summary>A shipping label of a shipment, with its tracking number.</summary>

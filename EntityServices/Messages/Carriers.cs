@@ -1,13 +1,17 @@
 namespace Telravex.Acs.Services.Messages.Carriers
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreateCarrierRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
+
+        public string TrackingUrl { get; set; }
 
         public bool Active { get; set; }
     }
@@ -24,7 +28,6 @@ namespace Telravex.Acs.Services.Messages.Carriers
 
     public class DeleteCarrierResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetCarrierRequest
@@ -51,7 +54,10 @@ namespace Telravex.Acs.Services.Messages.Carriers
     {
         public long Id { get; set; }
 
+        [Required]
         public string Name { get; set; }
+
+        public string TrackingUrl { get; set; }
 
         public bool Active { get; set; }
     }

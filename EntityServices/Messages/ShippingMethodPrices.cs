@@ -1,14 +1,17 @@
 namespace Telravex.Acs.Services.Messages.ShippingMethodPrices
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class AddShippingMethodPriceRequest
     {
         public long ShippingMethodId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
     }
 
@@ -21,6 +24,7 @@ namespace Telravex.Acs.Services.Messages.ShippingMethodPrices
     {
         public long ShippingMethodId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
@@ -43,20 +47,22 @@ namespace Telravex.Acs.Services.Messages.ShippingMethodPrices
     {
         public long ShippingMethodId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
     public class RemoveShippingMethodPriceByShippingMethodAndCurrencyResponse
     {
-        public bool Removed { get; set; }
     }
 
     public class UpdateShippingMethodPriceByShippingMethodAndCurrencyRequest
     {
         public long ShippingMethodId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
     }
 

@@ -1,15 +1,19 @@
 namespace Telravex.Acs.Services.Messages.ShippingMethods
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
+    /// <summary>A method of the carrier, in the carrier's shop.</summary>
     public class CreateShippingMethodRequest
     {
-        public long ShopId { get; set; }
-
         public long CarrierId { get; set; }
 
+        [Required]
         public string Name { get; set; }
+
+        [Range(1, int.MaxValue)]
+        public int DeliveryDays { get; set; }
 
         public bool Active { get; set; }
     }
@@ -26,7 +30,6 @@ namespace Telravex.Acs.Services.Messages.ShippingMethods
 
     public class DeleteShippingMethodResponse
     {
-        public bool Deleted { get; set; }
     }
 
     /// <summary>The active methods of the carrier that have a price in the currency.</summary>
@@ -34,6 +37,7 @@ namespace Telravex.Acs.Services.Messages.ShippingMethods
     {
         public long CarrierId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
@@ -42,17 +46,17 @@ namespace Telravex.Acs.Services.Messages.ShippingMethods
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
-    /// <summary>The active methods of the shop, priced by eShip for a parcel of this weight sent to the contact.</summary>
+    /// <summary>The active methods of the shop, priced by eShip for a parcel of this weight (kg).</summary>
     public class GetActiveShippingMethodsByShopWitheShipRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
-
-        public long ContactId { get; set; }
 
         public decimal Weight { get; set; }
     }
@@ -114,6 +118,7 @@ namespace Telravex.Acs.Services.Messages.ShippingMethods
     {
         public long ShipmentId { get; set; }
 
+        [Required]
         public List<ShipLabel> ShipLabels { get; set; }
     }
 
@@ -128,7 +133,11 @@ namespace Telravex.Acs.Services.Messages.ShippingMethods
 
         public long CarrierId { get; set; }
 
+        [Required]
         public string Name { get; set; }
+
+        [Range(1, int.MaxValue)]
+        public int DeliveryDays { get; set; }
 
         public bool Active { get; set; }
     }
