@@ -77,6 +77,23 @@ namespace Telravex.Acs.Dal
 
         public DbSet<PriceTier> PriceTiers { get; set; }
 
+        // Discounts, discount rules, promotions and gift certificates
+        public DbSet<Discount> Discounts { get; set; }
+
+        public DbSet<DiscountPrice> DiscountPrices { get; set; }
+
+        public DbSet<PurchaseDiscount> PurchaseDiscounts { get; set; }
+
+        public DbSet<DiscountRule> DiscountRules { get; set; }
+
+        public DbSet<Promotion> Promotions { get; set; }
+
+        public DbSet<PromotionPrice> PromotionPrices { get; set; }
+
+        public DbSet<PromotionTarget> PromotionTargets { get; set; }
+
+        public DbSet<GiftCertificate> GiftCertificates { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -108,6 +125,10 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
             modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
             modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
+
+            // Discounts, discount rules, promotions and gift certificates
+            modelBuilder.Entity<PromotionPrice>().HasIndex(p => new { p.PromotionId, p.CurrencyId }).IsUnique();
+            modelBuilder.Entity<GiftCertificate>().HasIndex(g => new { g.ShopId, g.CurrencyId, g.Amount }).IsUnique();
         }
     }
 }

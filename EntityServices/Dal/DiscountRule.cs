@@ -1,6 +1,8 @@
 namespace Telravex.Acs.Dal
 {
-    /// <summary>A discount in percent on buying at least a number of a product.</summary>
+    using System;
+
+    /// <summary>A discount in percent that applies from a minimum quantity or order total, over a date range.</summary>
     public class DiscountRule
     {
         public long Id { get; set; }
@@ -11,6 +13,12 @@ namespace Telravex.Acs.Dal
 
         public int MinimumQuantity { get; set; }
 
+        public decimal MinimumOrderTotal { get; set; }
+
         public decimal Percent { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Telravex.Acs.Dal
 
         public long ShopId { get; set; }
 
-        public string CurrencyCode { get; set; }
+        public long CurrencyId { get; set; }
 
         public decimal Amount { get; set; }
     }

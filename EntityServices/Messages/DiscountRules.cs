@@ -1,17 +1,30 @@
 namespace Telravex.Acs.Services.Messages.DiscountRules
 {
+    using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreateDiscountRuleRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
+        [StringLength(200)]
         public string Name { get; set; }
 
+        [Range(0, int.MaxValue)]
         public int MinimumQuantity { get; set; }
 
+        [Range(0, double.MaxValue)]
+        public decimal MinimumOrderTotal { get; set; }
+
+        [Range(0, 100)]
         public decimal Percent { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 
     public class CreateDiscountRuleResponse
@@ -26,7 +39,6 @@ namespace Telravex.Acs.Services.Messages.DiscountRules
 
     public class DeleteDiscountRuleResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetDiscountRuleRequest
@@ -49,15 +61,10 @@ namespace Telravex.Acs.Services.Messages.DiscountRules
         public List<DiscountRule> DiscountRules { get; set; }
     }
 
-    public class UpdateDiscountRuleRequest
+    /// <summary>The new values of the rule of the id; its shop stays.</summary>
+    public class UpdateDiscountRuleRequest : CreateDiscountRuleRequest
     {
         public long Id { get; set; }
-
-        public string Name { get; set; }
-
-        public int MinimumQuantity { get; set; }
-
-        public decimal Percent { get; set; }
     }
 
     public class UpdateDiscountRuleResponse

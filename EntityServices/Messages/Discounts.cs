@@ -1,15 +1,23 @@
 namespace Telravex.Acs.Services.Messages.Discounts
 {
+    using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreateDiscountPriceRequest
     {
         public long ProductVariationId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 
     public class CreateDiscountPriceResponse
@@ -21,11 +29,16 @@ namespace Telravex.Acs.Services.Messages.Discounts
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal MinimumAmount { get; set; }
 
-        public decimal Percent { get; set; }
+        [Range(0, double.MaxValue)]
+        public decimal Amount { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class CreatePurchaseDiscountResponse
@@ -40,7 +53,6 @@ namespace Telravex.Acs.Services.Messages.Discounts
 
     public class DeletePurchaseDiscountResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetDiscountByDepartmentIdRequest
@@ -87,7 +99,12 @@ namespace Telravex.Acs.Services.Messages.Discounts
     {
         public long Id { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Price { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 
     public class UpdateDiscountPriceResponse
@@ -99,9 +116,13 @@ namespace Telravex.Acs.Services.Messages.Discounts
     {
         public long Id { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal MinimumAmount { get; set; }
 
-        public decimal Percent { get; set; }
+        [Range(0, double.MaxValue)]
+        public decimal Amount { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class UpdatePurchaseDiscountResponse

@@ -1,13 +1,16 @@
 namespace Telravex.Acs.Services.Messages.GiftCertificates
 {
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreateGiftCertificateRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Amount { get; set; }
     }
 
@@ -23,13 +26,13 @@ namespace Telravex.Acs.Services.Messages.GiftCertificates
 
     public class DeleteGiftCertificateResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetGiftCertificateByAmountRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
         public decimal Amount { get; set; }

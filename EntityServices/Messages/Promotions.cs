@@ -2,9 +2,10 @@ namespace Telravex.Acs.Services.Messages.Promotions
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
-    /// <summary>A promotion applied to a cart: which one, its code and what it saves.</summary>
+    /// <summary>A promotion applied to an order: which one, its code and what it saves.</summary>
     public class AppliedPromotion
     {
         public long PromotionId { get; set; }
@@ -18,8 +19,10 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Amount { get; set; }
     }
 
@@ -32,13 +35,21 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long ShopId { get; set; }
 
-        public string Code { get; set; }
+        [Required]
+        [StringLength(200)]
+        public string Name { get; set; }
 
-        public decimal Percent { get; set; }
+        /// <summary>The code that customers enter; none for a promotion that applies without one.</summary>
+        [StringLength(50)]
+        public string Code { get; set; }
 
         public DateTime StartDate { get; set; }
 
         public DateTime EndDate { get; set; }
+
+        public bool Active { get; set; }
+
+        public bool IsPercentage { get; set; }
     }
 
     public class CreatePromotionResponse
@@ -46,25 +57,34 @@ namespace Telravex.Acs.Services.Messages.Promotions
         public Promotion Promotion { get; set; }
     }
 
-    /// <summary>The savings of the promotions that apply to a customer's cart, in a currency.</summary>
-    public class GetPromotionSavingsForOrderRequest
+    /// <summary>One line of an order: a quantity of a variation at a unit price.</summary>
+    public class PromotionOrderLine
     {
-        public long ShoppingCartId { get; set; }
+        public long ProductVariationId { get; set; }
 
-        public long CustomerId { get; set; }
+        public int Quantity { get; set; }
 
-        public string CurrencyCode { get; set; }
+        public decimal UnitPrice { get; set; }
     }
 
-    /// <summary>The savings for a cart as GetPromotionSavingsForOrderRequest, with the promotion of a code.</summary>
-    public class GetPromotionSavingsForOrderRequestWithPromoCode
+    /// <summary>The lines of an order of a shop's customer (0 for none), with its prices in a currency.</summary>
+    public class GetPromotionSavingsForOrderRequest
     {
-        public long ShoppingCartId { get; set; }
+        public long ShopId { get; set; }
 
         public long CustomerId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Required]
+        public List<PromotionOrderLine> Lines { get; set; }
+    }
+
+    /// <summary>The order as GetPromotionSavingsForOrderRequest, with the code of the one promotion to apply.</summary>
+    public class GetPromotionSavingsForOrderRequestWithPromoCode : GetPromotionSavingsForOrderRequest
+    {
+        [Required]
         public string PromoCode { get; set; }
     }
 
@@ -79,6 +99,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Code { get; set; }
     }
 
@@ -111,6 +132,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public List<long> CustomerIds { get; set; }
     }
 
@@ -123,6 +145,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public List<long> DepartmentIds { get; set; }
     }
 
@@ -135,6 +158,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public List<long> ManufacturerIds { get; set; }
     }
 
@@ -147,6 +171,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public List<long> ProductVariationIds { get; set; }
     }
 
@@ -159,6 +184,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long PromotionId { get; set; }
 
+        [Required]
         public List<long> ProductIds { get; set; }
     }
 
@@ -171,6 +197,7 @@ namespace Telravex.Acs.Services.Messages.Promotions
     {
         public long Id { get; set; }
 
+        [Range(0, double.MaxValue)]
         public decimal Amount { get; set; }
     }
 
@@ -179,25 +206,20 @@ namespace Telravex.Acs.Services.Messages.Promotions
         public PromotionPrice PromotionPrice { get; set; }
     }
 
-    /// <summary>Sets the amounts of a promotion in each currency given.</summary>
+    /// <summary>Sets the amounts of a promotion in each currency given, adding the prices it lacks.</summary>
     public class UpdatePromotionPricesRequest
     {
         public long PromotionId { get; set; }
 
-        public List<PromotionPrice> PromotionPrices { get; set; }
+        /// <summary>The amount for each currency code.</summary>
+        [Required]
+        public Dictionary<string, decimal> Amounts { get; set; }
     }
 
-    public class UpdatePromotionRequest
+    /// <summary>The new values of the promotion of the id; its shop stays.</summary>
+    public class UpdatePromotionRequest : CreatePromotionRequest
     {
         public long Id { get; set; }
-
-        public string Code { get; set; }
-
-        public decimal Percent { get; set; }
-
-        public DateTime StartDate { get; set; }
-
-        public DateTime EndDate { get; set; }
     }
 
     public class UpdatePromotionResponse
