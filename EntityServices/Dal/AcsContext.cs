@@ -88,6 +88,23 @@ namespace Telravex.Acs.Dal
 
         public DbSet<ShipLabel> ShipLabels { get; set; }
 
+        // Discounts, discount rules, promotions and gift certificates
+        public DbSet<Discount> Discounts { get; set; }
+
+        public DbSet<DiscountPrice> DiscountPrices { get; set; }
+
+        public DbSet<PurchaseDiscount> PurchaseDiscounts { get; set; }
+
+        public DbSet<DiscountRule> DiscountRules { get; set; }
+
+        public DbSet<Promotion> Promotions { get; set; }
+
+        public DbSet<PromotionPrice> PromotionPrices { get; set; }
+
+        public DbSet<PromotionTarget> PromotionTargets { get; set; }
+
+        public DbSet<GiftCertificate> GiftCertificates { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -132,6 +149,10 @@ namespace Telravex.Acs.Dal
 
             // Affiliates and their prices
             modelBuilder.Entity<Affiliate>().HasIndex(a => new { a.ShopId, a.Code }).IsUnique();
+
+            // Discounts, discount rules, promotions and gift certificates
+            modelBuilder.Entity<PromotionPrice>().HasIndex(p => new { p.PromotionId, p.CurrencyId }).IsUnique();
+            modelBuilder.Entity<GiftCertificate>().HasIndex(g => new { g.ShopId, g.CurrencyId, g.Amount }).IsUnique();
         }
     }
 }
