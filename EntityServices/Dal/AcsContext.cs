@@ -77,6 +77,25 @@ namespace Telravex.Acs.Dal
 
         public DbSet<PriceTier> PriceTiers { get; set; }
 
+        // Customers, contacts and customer groups
+        public DbSet<Customer> Customers { get; set; }
+
+        public DbSet<CustomerDiscount> CustomerDiscounts { get; set; }
+
+        public DbSet<Contact> Contacts { get; set; }
+
+        public DbSet<ContactSubscription> ContactSubscriptions { get; set; }
+
+        public DbSet<CustomerGroup> CustomerGroups { get; set; }
+
+        public DbSet<CustomerGroupMember> CustomerGroupMembers { get; set; }
+
+        public DbSet<CustomerGroupProduct> CustomerGroupProducts { get; set; }
+
+        public DbSet<CustomerGroupDepartment> CustomerGroupDepartments { get; set; }
+
+        public DbSet<CustomerGroupDiscount> CustomerGroupDiscounts { get; set; }
+
         // Orders
         public DbSet<Order> Orders { get; set; }
 
@@ -108,6 +127,12 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
             modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
             modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
+
+            // Customers, contacts and customer groups
+            modelBuilder.Entity<ContactSubscription>().HasIndex(s => new { s.ContactId, s.Name }).IsUnique();
+            modelBuilder.Entity<CustomerGroupMember>().HasIndex(m => new { m.CustomerGroupId, m.CustomerId }).IsUnique();
+            modelBuilder.Entity<CustomerGroupProduct>().HasIndex(l => new { l.CustomerGroupId, l.ProductId }).IsUnique();
+            modelBuilder.Entity<CustomerGroupDepartment>().HasIndex(l => new { l.CustomerGroupId, l.DepartmentId }).IsUnique();
         }
     }
 }

@@ -14,15 +14,13 @@ namespace Telravex.Acs.Dal
         public string LastName { get; set; }
 
         public string Email { get; set; }
+
+        public string Company { get; set; }
     }
 
-    /// <summary>A discount in percent that one customer gets.</summary>
-    public class CustomerDiscount
+    /// <summary>An amount or percentage off for one customer, in one currency, over a date range.</summary>
+    public class CustomerDiscount : DatedDiscount
     {
-        public long Id { get; set; }
-
         public long CustomerId { get; set; }
-
-        public decimal Percent { get; set; }
     }
 }

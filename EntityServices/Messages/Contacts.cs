@@ -1,19 +1,39 @@
 namespace Telravex.Acs.Services.Messages.Contacts
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
-    public class CreateContactRequest
+    /// <summary>The name, address and means of contact of a contact.</summary>
+    public class ContactDetails
     {
-        public long CustomerId { get; set; }
-
+        [Required]
         public string Name { get; set; }
 
         public string Email { get; set; }
 
-        public string Address { get; set; }
+        [Required]
+        public string Street { get; set; }
 
+        [Required]
+        public string City { get; set; }
+
+        public string Region { get; set; }
+
+        public string PostalCode { get; set; }
+
+        [Required]
         public string CountryCode { get; set; }
+
+        public string Phone { get; set; }
+    }
+
+    public class CreateContactRequest : ContactDetails
+    {
+        public long CustomerId { get; set; }
+
+        [EnumDataType(typeof(ContactType))]
+        public ContactType Type { get; set; }
     }
 
     public class CreateContactResponse
@@ -21,10 +41,12 @@ namespace Telravex.Acs.Services.Messages.Contacts
         public Contact Contact { get; set; }
     }
 
+    /// <summary>Puts the contact on the mailing list of the name given.</summary>
     public class CreateContactSubscriptionRequest
     {
         public long ContactId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 
@@ -33,7 +55,7 @@ namespace Telravex.Acs.Services.Messages.Contacts
         public ContactSubscription ContactSubscription { get; set; }
     }
 
-    /// <summary>Makes the contact its customer's default.</summary>
+    /// <summary>Makes the contact its customer's default of its type.</summary>
     public class DefaultContactRequest
     {
         public long ContactId { get; set; }
@@ -51,7 +73,6 @@ namespace Telravex.Acs.Services.Messages.Contacts
 
     public class DeleteContactResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class DeleteContactSubscriptionRequest
@@ -61,7 +82,6 @@ namespace Telravex.Acs.Services.Messages.Contacts
 
     public class DeleteContactSubscriptionResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetContactRequest
@@ -87,24 +107,22 @@ namespace Telravex.Acs.Services.Messages.Contacts
     public class GetCustomerDefaultContactRequest
     {
         public long CustomerId { get; set; }
+
+        [EnumDataType(typeof(ContactType))]
+        public ContactType Type { get; set; }
     }
 
+    /// <summary>The customer's default contact of the type asked; null where it has none.</summary>
     public class GetCustomerDefaultContactResponse
     {
         public Contact Contact { get; set; }
     }
 
-    public class UpdateContactRequest
+    public class UpdateContactRequest : ContactDetails
     {
         public long Id { get; set; }
 
-        public string Name { get; set; }
-
-        public string Email { get; set; }
-
-        public string Address { get; set; }
-
-        public string CountryCode { get; set; }
+        public bool Active { get; set; }
     }
 
     public class UpdateContactResponse

@@ -1,12 +1,15 @@
 namespace Telravex.Acs.Services.Messages.CustomerGroups
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
+    using Telravex.Acs.Services.Messages.Customers;
 
     public class AddCustomerToGroupsRequest
     {
         public long CustomerId { get; set; }
 
+        [Required]
         public List<long> CustomerGroupIds { get; set; }
     }
 
@@ -20,6 +23,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
     {
         public long CustomerGroupId { get; set; }
 
+        [Required]
         public List<long> CustomerIds { get; set; }
     }
 
@@ -33,6 +37,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
     {
         public long DepartmentId { get; set; }
 
+        [Required]
         public List<long> CustomerGroupIds { get; set; }
     }
 
@@ -46,6 +51,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
     {
         public long ProductId { get; set; }
 
+        [Required]
         public List<long> CustomerGroupIds { get; set; }
     }
 
@@ -55,11 +61,9 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
         public List<CustomerGroup> CustomerGroups { get; set; }
     }
 
-    public class CreateCustomerGroupDiscountRequest
+    public class CreateCustomerGroupDiscountRequest : DiscountTerms
     {
         public long CustomerGroupId { get; set; }
-
-        public decimal Percent { get; set; }
     }
 
     public class CreateCustomerGroupDiscountResponse
@@ -71,6 +75,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 
@@ -86,7 +91,6 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class DeleteCustomerGroupDiscountResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class DeleteCustomerGroupRequest
@@ -96,7 +100,6 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class DeleteCustomerGroupResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetCustomerGroupDiscountByGroupRequest
@@ -106,7 +109,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class GetCustomerGroupDiscountByGroupResponse
     {
-        public CustomerGroupDiscount CustomerGroupDiscount { get; set; }
+        public List<CustomerGroupDiscount> CustomerGroupDiscounts { get; set; }
     }
 
     public class GetCustomerGroupDiscountByIdRequest
@@ -247,7 +250,6 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class RemoveCustomerFromGroupResponse
     {
-        public bool Removed { get; set; }
     }
 
     public class RemoveFromDepartmentRequest
@@ -259,7 +261,6 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class RemoveFromDepartmentResponse
     {
-        public bool Removed { get; set; }
     }
 
     public class RemoveFromProductRequest
@@ -271,14 +272,11 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
 
     public class RemoveFromProductResponse
     {
-        public bool Removed { get; set; }
     }
 
-    public class UpdateCustomerGroupDiscountRequest
+    public class UpdateCustomerGroupDiscountRequest : DiscountTerms
     {
         public long Id { get; set; }
-
-        public decimal Percent { get; set; }
     }
 
     public class UpdateCustomerGroupDiscountResponse
@@ -290,6 +288,7 @@ namespace Telravex.Acs.Services.Messages.CustomerGroups
     {
         public long Id { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 

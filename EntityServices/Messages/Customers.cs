@@ -1,13 +1,13 @@
 namespace Telravex.Acs.Services.Messages.Customers
 {
+    using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
-    public class CreateCustomerDiscountRequest
+    public class CreateCustomerDiscountRequest : DiscountTerms
     {
         public long CustomerId { get; set; }
-
-        public decimal Percent { get; set; }
     }
 
     public class CreateCustomerDiscountResponse
@@ -15,20 +15,45 @@ namespace Telravex.Acs.Services.Messages.Customers
         public CustomerDiscount CustomerDiscount { get; set; }
     }
 
-    public class CreateCustomerRequest
+    public class CreateCustomerRequest : CustomerDetails
     {
         public long ShopId { get; set; }
-
-        public string FirstName { get; set; }
-
-        public string LastName { get; set; }
-
-        public string Email { get; set; }
     }
 
     public class CreateCustomerResponse
     {
         public Customer Customer { get; set; }
+    }
+
+    /// <summary>The name, e-mail and company of a customer.</summary>
+    public class CustomerDetails
+    {
+        [Required]
+        public string FirstName { get; set; }
+
+        [Required]
+        public string LastName { get; set; }
+
+        /// <summary>Unique among the customers of the shop.</summary>
+        [Required]
+        public string Email { get; set; }
+
+        public string Company { get; set; }
+    }
+
+    /// <summary>The terms of a customer or customer group discount: an amount or percentage off, in one currency, over a date range.</summary>
+    public class DiscountTerms
+    {
+        public long CurrencyId { get; set; }
+
+        public decimal Amount { get; set; }
+
+        /// <summary>Whether Amount is a percentage off rather than an amount off.</summary>
+        public bool IsPercentage { get; set; }
+
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
     }
 
     public class DeleteCustomerDiscountRequest
@@ -38,7 +63,6 @@ namespace Telravex.Acs.Services.Messages.Customers
 
     public class DeleteCustomerDiscountResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class DeleteCustomerRequest
@@ -48,7 +72,6 @@ namespace Telravex.Acs.Services.Messages.Customers
 
     public class DeleteCustomerResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetAllCustomerDiscountsRequest
@@ -94,11 +117,9 @@ namespace Telravex.Acs.Services.Messages.Customers
         public List<Customer> Customers { get; set; }
     }
 
-    public class UpdateCustomerDiscountRequest
+    public class UpdateCustomerDiscountRequest : DiscountTerms
     {
         public long Id { get; set; }
-
-        public decimal Percent { get; set; }
     }
 
     public class UpdateCustomerDiscountResponse
@@ -106,15 +127,9 @@ namespace Telravex.Acs.Services.Messages.Customers
         public CustomerDiscount CustomerDiscount { get; set; }
     }
 
-    public class UpdateCustomerRequest
+    public class UpdateCustomerRequest : CustomerDetails
     {
         public long Id { get; set; }
-
-        public string FirstName { get; set; }
-
-        public string LastName { get; set; }
-
-        public string Email { get; set; }
     }
 
     public class UpdateCustomerResponse
