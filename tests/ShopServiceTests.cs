@@ -1,6 +1,7 @@
 namespace Telravex.Acs.Services.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using System.ServiceModel;
     using Telravex.Acs.Dal;
@@ -104,6 +105,47 @@ namespace Telravex.Acs.Services.Tests
             {
                 Assert.Equal("Prices changed", db.ShopActivities.Single(a => a.ShopId == shopId).Description);
             }
+        }
+
+        [Fact]
+        public void SecretQuestionsAreKeptAndFoundByTheirUser()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            SecretQuestion pet = shops.CreateSecretQuestion(new CreateSecretQuestionRequest { ShopId = shopId, Question = "Pet?" }).SecretQuestion;
+            SecretQuestion town = shops.CreateSecretQuestion(new CreateSecretQuestionRequest { ShopId = shopId, Question = "Town?" }).SecretQuestion;
+            shops.UpdateSecretQuestion(new UpdateSecretQuestionRequest { SecretQuestionId = pet.Id, Question = "First pet?" });
+            Assert.Equal("First pet?", shops.GetSecretQuestionById(new GetSecretQuestionByIdRequest { SecretQuestionId = pet.Id }).SecretQuestion.Question);
+            Assert.Equal(2, shops.GetSecretQuestionByShop(new GetSecretQuestionByShopRequest { ShopId = shopId }).SecretQuestions.Count);
+
+            User user = Insert(new User { UserName = "ann", SecretQuestionId = town.Id });
+            Customer customer = Insert(new Customer { ShopId = shopId, UserId = user.Id });
+            Assert.Equal(town.Id, shops.GetSecretQuestionByCustomer(new GetSecretQuestionByCustomerRequest { CustomerId = customer.Id }).SecretQuestion.Id);
+            Assert.Equal(town.Id, shops.GetSecretQuestionByUsername(new GetSecretQuestionByUsernameRequest { Username = "ann" }).SecretQuestion.Id);
+
+            shops.DeleteSecretQuestion(new DeleteSecretQuestionRequest { SecretQuestionId = pet.Id });
+            Assert.Equal(ShopsFault.FaultDetail.SecretQuestionNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetSecretQuestionById(new GetSecretQuestionByIdRequest { SecretQuestionId = pet.Id })).Detail.Error);
+        }
+
+        [Fact]
+        public void ARoleReachesTheSitemapEntriesGivenIt()
+        {
+            Sitemap orders = Insert(new Sitemap { Name = "Orders", Active = true });
+            Sitemap reports = Insert(new Sitemap { Name = "Reports" });
+            Sitemap products = Insert(new Sitemap { Name = "Products", Active = true });
+            Role clerk = Insert(new Role { Name = "Clerk" });
+            User user = Insert(new User { UserName = "bob" });
+            Insert(new UserRole { UserId = user.Id, RoleId = clerk.Id });
+
+            Assert.Equal(new[] { "Orders", "Products" }, shops.GetActiveSitemaps(new GetActiveSitemapsRequest()).Sitemaps.Select(s => s.Name));
+            shops.UpdateSitemapsRole(new UpdateSitemapsRoleRequest { RoleId = clerk.Id, SitemapIds = new List<long> { orders.Id, reports.Id } });
+            shops.UpdateSitemapsRole(new UpdateSitemapsRoleRequest { RoleId = clerk.Id, SitemapIds = new List<long> { orders.Id, products.Id } });
+            GetSitemapsByRoleForAssociationResponse marked = shops.GetSitemapsByRoleForAssociation(new GetSitemapsByRoleForAssociationRequest { RoleId = clerk.Id });
+            Assert.Equal(3, marked.Sitemaps.Count);
+            Assert.Equal(new[] { orders.Id, products.Id }, marked.AssociatedSitemapIds.OrderBy(id => id));
+            Assert.Equal(new[] { "Orders", "Products" }, shops.GetSitemapsByUser(new GetSitemapsByUserRequest { UserId = user.Id }).Sitemaps.Select(s => s.Name));
+            Assert.True(shops.GetSitemapAccessByNameAndUser(new GetSitemapAccessByNameAndUserRequest { Name = "Products", UserId = user.Id }).HasAccess);
+            Assert.False(shops.GetSitemapAccessByNameAndUser(new GetSitemapAccessByNameAndUserRequest { Name = "Reports", UserId = user.Id }).HasAccess);
         }
 
         [Fact]

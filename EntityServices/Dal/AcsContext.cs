@@ -80,6 +80,23 @@ namespace Telravex.Acs.Dal
         // Orders
         public DbSet<Order> Orders { get; set; }
 
+        // Users, roles, secret questions and sitemaps
+        public DbSet<Customer> Customers { get; set; }
+
+        public DbSet<User> Users { get; set; }
+
+        public DbSet<Role> Roles { get; set; }
+
+        public DbSet<UserRole> UserRoles { get; set; }
+
+        public DbSet<CustomerProperty> CustomerProperties { get; set; }
+
+        public DbSet<SecretQuestion> SecretQuestions { get; set; }
+
+        public DbSet<Sitemap> Sitemaps { get; set; }
+
+        public DbSet<SitemapRole> SitemapRoles { get; set; }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseSqlite(ConnectionString);
@@ -108,6 +125,12 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<ProductPrice>().HasOne<ProductVariation>().WithMany().HasForeignKey(p => p.ProductVariationId);
             modelBuilder.Entity<ProductPrice>().HasIndex(p => new { p.ProductVariationId, p.CurrencyId }).IsUnique();
             modelBuilder.Entity<PriceTier>().HasIndex(t => new { t.ShopId, t.MinimumQuantity }).IsUnique();
+
+            // Users, roles, secret questions and sitemaps
+            modelBuilder.Entity<User>().HasIndex(u => u.UserName).IsUnique();
+            modelBuilder.Entity<Role>().HasIndex(r => r.Name).IsUnique();
+            modelBuilder.Entity<UserRole>().HasIndex(r => new { r.UserId, r.RoleId }).IsUnique();
+            modelBuilder.Entity<SitemapRole>().HasIndex(r => new { r.SitemapId, r.RoleId }).IsUnique();
         }
     }
 }

@@ -13,4 +13,14 @@ namespace Telravex.Acs.Dal
 
         public bool Active { get; set; }
     }
+
+    /// <summary>A role's access to a page of the administration site.</summary>
+    public class SitemapRole
+    {
+        public long Id { get; set; }
+
+        public long SitemapId { get; set; }
+
+        public long RoleId { get; set; }
+    }
 }

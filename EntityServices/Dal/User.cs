@@ -1,6 +1,6 @@
 namespace Telravex.Acs.Dal
 {
-    /// <summary>A login: its name, password hash and the answer to its secret question.</summary>
+    /// <summary>A login: its name, e-mail, password hash and the hash of the answer to its secret question.</summary>
     public class User
     {
         public long Id { get; set; }
@@ -13,7 +13,7 @@ namespace Telravex.Acs.Dal
 
         public long? SecretQuestionId { get; set; }
 
-        public string SecretAnswer { get; set; }
+        public string SecretAnswerHash { get; set; }
     }
 
     /// <summary>A role that users are given.</summary>
@@ -22,6 +22,16 @@ namespace Telravex.Acs.Dal
         public long Id { get; set; }
 
         public string Name { get; set; }
+    }
+
+    /// <summary>A role that a user has.</summary>
+    public class UserRole
+    {
+        public long Id { get; set; }
+
+        public long UserId { get; set; }
+
+        public long RoleId { get; set; }
     }
 
     /// <summary>A named value kept for a customer.</summary>

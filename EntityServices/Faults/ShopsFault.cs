@@ -9,7 +9,8 @@ namespace Telravex.Acs.Services.Messages.Shops
             DuplicateShopName,
             ShopConfigurationNotFound,
             LocaleNotFound,
-            CurrencyNotFound
+            CurrencyNotFound,
+            SecretQuestionNotFound
         }
 
         public FaultDetail Error { get; set; }

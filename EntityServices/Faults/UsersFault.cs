@@ -9,7 +9,8 @@ namespace Telravex.Acs.Services.Messages.Users
             RoleNotFound,
             DuplicateRoleName,
             InvalidAnswer,
-            InvalidPassword
+            InvalidPassword,
+            DuplicateUserName
         }
 
         public FaultDetail Error { get; set; }

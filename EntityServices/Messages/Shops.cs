@@ -58,6 +58,7 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Question { get; set; }
     }
 
@@ -241,8 +242,7 @@ namespace Telravex.Acs.Services.Messages.Shops
 
     public class GetSecretQuestionByUsernameRequest
     {
-        public long ShopId { get; set; }
-
+        [Required]
         public string Username { get; set; }
     }
 
@@ -342,6 +342,7 @@ namespace Telravex.Acs.Services.Messages.Shops
 
     public class GetSitemapAccessByNameAndUserRequest
     {
+        [Required]
         public string Name { get; set; }
 
         public long UserId { get; set; }
@@ -357,9 +358,12 @@ namespace Telravex.Acs.Services.Messages.Shops
         public long RoleId { get; set; }
     }
 
+    /// <summary>Every sitemap entry, and the ids of those the role has.</summary>
     public class GetSitemapsByRoleForAssociationResponse
     {
         public List<Sitemap> Sitemaps { get; set; }
+
+        public List<long> AssociatedSitemapIds { get; set; }
     }
 
     public class GetSitemapsByUserRequest
@@ -403,6 +407,7 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long SecretQuestionId { get; set; }
 
+        [Required]
         public string Question { get; set; }
     }
 
@@ -449,10 +454,12 @@ namespace Telravex.Acs.Services.Messages.Shops
         public Shop Shop { get; set; }
     }
 
+    /// <summary>Gives the role exactly these sitemap entries.</summary>
     public class UpdateSitemapsRoleRequest
     {
         public long RoleId { get; set; }
 
+        [Required]
         public List<long> SitemapIds { get; set; }
     }
 

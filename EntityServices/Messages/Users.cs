@@ -1,6 +1,7 @@
 namespace Telravex.Acs.Services.Messages.Users
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class AddRoleToUserRequest
@@ -20,6 +21,7 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long UserId { get; set; }
 
+        [Required]
         public List<long> RoleIds { get; set; }
     }
 
@@ -33,27 +35,30 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string UserName { get; set; }
 
+        [Required]
         public string Password { get; set; }
     }
 
-    /// <summary>Whether the name and password match, and the customer of the user if so.</summary>
+    /// <summary>The customer of the shop whose user has the name and password given.</summary>
     public class AuthenticateCustomerResponse
     {
-        public bool Authenticated { get; set; }
-
         public Customer Customer { get; set; }
     }
 
     public class ChangeSecretQuestionRequest
     {
+        [Required]
         public string UserName { get; set; }
 
+        [Required]
         public string Password { get; set; }
 
         public long SecretQuestionId { get; set; }
 
+        [Required]
         public string SecretAnswer { get; set; }
     }
 
@@ -67,6 +72,7 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long CustomerId { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
         public string Value { get; set; }
@@ -79,6 +85,7 @@ namespace Telravex.Acs.Services.Messages.Users
 
     public class CreateRoleRequest
     {
+        [Required]
         public string Name { get; set; }
     }
 
@@ -94,11 +101,12 @@ namespace Telravex.Acs.Services.Messages.Users
 
     public class DeleteRoleResponse
     {
-        public bool Deleted { get; set; }
     }
 
+    /// <summary>The roles of the administrator (a user of no customer) of this name.</summary>
     public class GetAdminUserRolesRequest
     {
+        [Required]
         public string UserName { get; set; }
     }
 
@@ -131,8 +139,10 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
+        [Required]
         public string Value { get; set; }
     }
 
@@ -143,14 +153,14 @@ namespace Telravex.Acs.Services.Messages.Users
 
     public class GetSecretQuestionByUserNameRequest
     {
+        [Required]
         public string UserName { get; set; }
     }
 
+    /// <summary>The secret question the user chose, if any.</summary>
     public class GetSecretQuestionByUserNameResponse
     {
-        public long SecretQuestionId { get; set; }
-
-        public string Question { get; set; }
+        public SecretQuestion SecretQuestion { get; set; }
     }
 
     public class GetUserRolesForAssociationRequest
@@ -169,6 +179,7 @@ namespace Telravex.Acs.Services.Messages.Users
     /// <summary>The users whose name or email holds the search term.</summary>
     public class GetUsersBySearchRequest
     {
+        [Required]
         public string SearchTerm { get; set; }
     }
 
@@ -204,6 +215,7 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long UserId { get; set; }
 
+        [Required]
         public List<long> RoleIds { get; set; }
     }
 
@@ -226,11 +238,14 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string UserName { get; set; }
 
+        [Required]
         public string SecretAnswer { get; set; }
     }
 
+    /// <summary>The new password, as mailed.</summary>
     public class ResetPasswordResponse
     {
         public string NewPassword { get; set; }
@@ -241,8 +256,10 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long CustomerId { get; set; }
 
+        [Required]
         public string UserName { get; set; }
 
+        [Required]
         public string Password { get; set; }
     }
 
@@ -256,6 +273,7 @@ namespace Telravex.Acs.Services.Messages.Users
     {
         public long UserId { get; set; }
 
+        [Required]
         public List<long> RoleIds { get; set; }
     }
 

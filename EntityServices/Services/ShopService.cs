@@ -9,9 +9,9 @@ namespace Telravex.Acs.Services
     using Telravex.Acs.Services.Messages.Shops;
 
     /// <summary>
-    /// Shops, their configuration rows, the locales they offer and their activity log. The reports, imports,
-    /// page anchors, sitemaps and secret questions of IShopService are not written yet, so the class does not
-    /// declare the interface.
+    /// Shops, their configuration rows, the locales they offer, their activity log, secret questions and the
+    /// sitemap of the administration site. The reports, imports and page anchors of IShopService are not written
+    /// yet, so the class does not declare the interface.
     /// </summary>
     public class ShopService
     {
@@ -271,6 +271,162 @@ namespace Telravex.Acs.Services
                 db.SaveChanges();
                 return new AddActivityResponse { ShopActivity = activity };
             }
+        }
+
+        public CreateSecretQuestionResponse CreateSecretQuestion(CreateSecretQuestionRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<CreateSecretQuestionRequest>(request, "CreateSecretQuestionRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                SecretQuestion question = new SecretQuestion { ShopId = request.ShopId, Question = request.Question };
+                db.SecretQuestions.Add(question);
+                db.SaveChanges();
+                return new CreateSecretQuestionResponse { SecretQuestion = question };
+            }
+        }
+
+        public UpdateSecretQuestionResponse UpdateSecretQuestion(UpdateSecretQuestionRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<UpdateSecretQuestionRequest>(request, "UpdateSecretQuestionRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                SecretQuestion question = FindSecretQuestion(db, request.SecretQuestionId);
+                question.Question = request.Question;
+                db.SaveChanges();
+                return new UpdateSecretQuestionResponse { SecretQuestion = question };
+            }
+        }
+
+        public DeleteSecretQuestionResponse DeleteSecretQuestion(DeleteSecretQuestionRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<DeleteSecretQuestionRequest>(request, "DeleteSecretQuestionRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                db.SecretQuestions.Remove(FindSecretQuestion(db, request.SecretQuestionId));
+                db.SaveChanges();
+                return new DeleteSecretQuestionResponse();
+            }
+        }
+
+        public GetSecretQuestionByIdResponse GetSecretQuestionById(GetSecretQuestionByIdRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSecretQuestionByIdRequest>(request, "GetSecretQuestionByIdRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetSecretQuestionByIdResponse { SecretQuestion = FindSecretQuestion(db, request.SecretQuestionId) };
+            }
+        }
+
+        /// <summary>The questions the shop offers.</summary>
+        public GetSecretQuestionByShopResponse GetSecretQuestionByShop(GetSecretQuestionByShopRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSecretQuestionByShopRequest>(request, "GetSecretQuestionByShopRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                List<SecretQuestion> questions = db.SecretQuestions.Where(q => q.ShopId == request.ShopId).OrderBy(q => q.Question).ToList();
+                return new GetSecretQuestionByShopResponse { SecretQuestions = questions };
+            }
+        }
+
+        /// <summary>The question that the customer's user chose, if any.</summary>
+        public GetSecretQuestionByCustomerResponse GetSecretQuestionByCustomer(GetSecretQuestionByCustomerRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSecretQuestionByCustomerRequest>(request, "GetSecretQuestionByCustomerRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                User user = UserService.FindUser(db, UserService.FindCustomer(db, c => c.Id == request.CustomerId).UserId ?? 0);
+                return new GetSecretQuestionByCustomerResponse { SecretQuestion = ChosenQuestion(db, user) };
+            }
+        }
+
+        /// <summary>The question that the user of the name chose, if any.</summary>
+        public GetSecretQuestionByUsernameResponse GetSecretQuestionByUsername(GetSecretQuestionByUsernameRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSecretQuestionByUsernameRequest>(request, "GetSecretQuestionByUsernameRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetSecretQuestionByUsernameResponse { SecretQuestion = ChosenQuestion(db, UserService.FindUser(db, request.Username)) };
+            }
+        }
+
+        public GetActiveSitemapsResponse GetActiveSitemaps(GetActiveSitemapsRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetActiveSitemapsRequest>(request, "GetActiveSitemapsRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetActiveSitemapsResponse { Sitemaps = db.Sitemaps.Where(s => s.Active).OrderBy(s => s.Id).ToList() };
+            }
+        }
+
+        public GetSitemapsByRoleForAssociationResponse GetSitemapsByRoleForAssociation(GetSitemapsByRoleForAssociationRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSitemapsByRoleForAssociationRequest>(request, "GetSitemapsByRoleForAssociationRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                UserService.FindRole(db, request.RoleId);
+                return new GetSitemapsByRoleForAssociationResponse
+                {
+                    Sitemaps = db.Sitemaps.OrderBy(s => s.Id).ToList(),
+                    AssociatedSitemapIds = db.SitemapRoles.Where(r => r.RoleId == request.RoleId).Select(r => r.SitemapId).ToList()
+                };
+            }
+        }
+
+        public UpdateSitemapsRoleResponse UpdateSitemapsRole(UpdateSitemapsRoleRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<UpdateSitemapsRoleRequest>(request, "UpdateSitemapsRoleRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                UserService.FindRole(db, request.RoleId);
+                db.SitemapRoles.RemoveRange(db.SitemapRoles.Where(r => r.RoleId == request.RoleId));
+                db.SitemapRoles.AddRange(db.Sitemaps.Where(s => request.SitemapIds.Contains(s.Id)).Select(s => new SitemapRole { SitemapId = s.Id, RoleId = request.RoleId }));
+                db.SaveChanges();
+                return new UpdateSitemapsRoleResponse();
+            }
+        }
+
+        /// <summary>The sitemap entries that the user's roles reach.</summary>
+        public GetSitemapsByUserResponse GetSitemapsByUser(GetSitemapsByUserRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSitemapsByUserRequest>(request, "GetSitemapsByUserRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetSitemapsByUserResponse { Sitemaps = SitemapsOf(db, request.UserId).OrderBy(s => s.Id).ToList() };
+            }
+        }
+
+        /// <summary>Whether the user's roles reach the sitemap entry of the name.</summary>
+        public GetSitemapAccessByNameAndUserResponse GetSitemapAccessByNameAndUser(GetSitemapAccessByNameAndUserRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetSitemapAccessByNameAndUserRequest>(request, "GetSitemapAccessByNameAndUserRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetSitemapAccessByNameAndUserResponse { HasAccess = SitemapsOf(db, request.UserId).Any(s => s.Name == request.Name) };
+            }
+        }
+
+        internal static SecretQuestion FindSecretQuestion(AcsContext db, long secretQuestionId)
+        {
+            SecretQuestion question = db.SecretQuestions.FirstOrDefault(q => q.Id == secretQuestionId);
+            if (question == null)
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.SecretQuestionNotFound);
+            }
+
+            return question;
+        }
+
+        internal static SecretQuestion ChosenQuestion(AcsContext db, User user)
+        {
+            return db.SecretQuestions.FirstOrDefault(q => q.Id == user.SecretQuestionId);
+        }
+
+        private static IQueryable<Sitemap> SitemapsOf(AcsContext db, long userId)
+        {
+            UserService.FindUser(db, userId);
+            return db.Sitemaps.Where(s => db.SitemapRoles.Any(r => r.SitemapId == s.Id && db.UserRoles.Any(u => u.UserId == userId && u.RoleId == r.RoleId)));
         }
 
         private static Shop FindShop(AcsContext db, long shopId)
