@@ -132,6 +132,21 @@ namespace Telravex.Acs.Dal
 
         public DbSet<AffiliatePrice> AffiliatePrices { get; set; }
 
+        // Users, roles, secret questions and sitemaps
+        public DbSet<User> Users { get; set; }
+
+        public DbSet<Role> Roles { get; set; }
+
+        public DbSet<UserRole> UserRoles { get; set; }
+
+        public DbSet<CustomerProperty> CustomerProperties { get; set; }
+
+        public DbSet<SecretQuestion> SecretQuestions { get; set; }
+
+        public DbSet<Sitemap> Sitemaps { get; set; }
+
+        public DbSet<SitemapRole> SitemapRoles { get; set; }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseSqlite(ConnectionString);
@@ -178,6 +193,12 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<CustomerGroupMember>().HasIndex(m => new { m.CustomerGroupId, m.CustomerId }).IsUnique();
             modelBuilder.Entity<CustomerGroupProduct>().HasIndex(l => new { l.CustomerGroupId, l.ProductId }).IsUnique();
             modelBuilder.Entity<CustomerGroupDepartment>().HasIndex(l => new { l.CustomerGroupId, l.DepartmentId }).IsUnique();
+
+            // Users, roles, secret questions and sitemaps
+            modelBuilder.Entity<User>().HasIndex(u => u.UserName).IsUnique();
+            modelBuilder.Entity<Role>().HasIndex(r => r.Name).IsUnique();
+            modelBuilder.Entity<UserRole>().HasIndex(r => new { r.UserId, r.RoleId }).IsUnique();
+            modelBuilder.Entity<SitemapRole>().HasIndex(r => new { r.SitemapId, r.RoleId }).IsUnique();
         }
     }
 }
