@@ -132,6 +132,13 @@ namespace Telravex.Acs.Dal
 
         public DbSet<AffiliatePrice> AffiliatePrices { get; set; }
 
+        // Recurring profiles
+        public DbSet<RecurringProfile> RecurringProfiles { get; set; }
+
+        public DbSet<DurationModifier> DurationModifiers { get; set; }
+
+        public DbSet<RecurringProfileProduct> RecurringProfileProducts { get; set; }
+
         // Users, roles, secret questions and sitemaps
         public DbSet<User> Users { get; set; }
 
@@ -183,6 +190,15 @@ namespace Telravex.Acs.Dal
 
             // Affiliates and their prices
             modelBuilder.Entity<Affiliate>().HasIndex(a => new { a.ShopId, a.Code }).IsUnique();
+
+            // Recurring profiles
+            modelBuilder.Entity<RecurringProfile>().HasIndex(p => new { p.ShopId, p.Name }).IsUnique();
+            modelBuilder.Entity<RecurringProfileProduct>().HasIndex(l => new { l.RecurringProfileId, l.ProductId }).IsUnique();
+            modelBuilder.Entity<DurationModifier>().HasData(
+                new DurationModifier { Id = 1, Name = "Day" },
+                new DurationModifier { Id = 2, Name = "Week" },
+                new DurationModifier { Id = 3, Name = "Month" },
+                new DurationModifier { Id = 4, Name = "Year" });
 
             // Discounts, discount rules, promotions and gift certificates
             modelBuilder.Entity<PromotionPrice>().HasIndex(p => new { p.PromotionId, p.CurrencyId }).IsUnique();

@@ -1,12 +1,14 @@
 namespace Telravex.Acs.Services.Messages.RecurringProfiles
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class AddProductToRecurringProfilesRequest
     {
         public long ProductId { get; set; }
 
+        [Required]
         public List<long> RecurringProfileIds { get; set; }
     }
 
@@ -16,17 +18,9 @@ namespace Telravex.Acs.Services.Messages.RecurringProfiles
         public List<RecurringProfile> RecurringProfiles { get; set; }
     }
 
-    public class CreateRecurringProfileRequest
+    public class CreateRecurringProfileRequest : RecurringProfileTerms
     {
         public long ShopId { get; set; }
-
-        public string Name { get; set; }
-
-        public int Duration { get; set; }
-
-        public long DurationModifierId { get; set; }
-
-        public bool Active { get; set; }
     }
 
     public class CreateRecurringProfileResponse
@@ -90,6 +84,7 @@ namespace Telravex.Acs.Services.Messages.RecurringProfiles
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 
@@ -125,20 +120,30 @@ namespace Telravex.Acs.Services.Messages.RecurringProfiles
 
     public class RemoveProductFromAllProfilesResponse
     {
+        /// <summary>Whether the product was linked to any profile.</summary>
         public bool Removed { get; set; }
     }
 
-    public class UpdateRecurringProfileRequest
+    /// <summary>What a profile is: every Duration units of the duration modifier, Occurrences times.</summary>
+    public class RecurringProfileTerms
     {
-        public long Id { get; set; }
-
+        [Required]
         public string Name { get; set; }
 
+        [Range(1, int.MaxValue)]
         public int Duration { get; set; }
 
         public long DurationModifierId { get; set; }
 
+        [Range(1, int.MaxValue)]
+        public int Occurrences { get; set; }
+
         public bool Active { get; set; }
+    }
+
+    public class UpdateRecurringProfileRequest : RecurringProfileTerms
+    {
+        public long Id { get; set; }
     }
 
     public class UpdateRecurringProfileResponse
