@@ -178,5 +178,78 @@ namespace Telravex.Acs.Services.Tests
             FaultException<ValidationFault> fault = Assert.Throws<FaultException<ValidationFault>>(() => shops.CreateShop(new CreateShopRequest { Url = "north.example" }));
             Assert.Contains("Name", fault.Detail.Errors[0]);
         }
+
+        [Fact]
+        public void ReportsAreListedAndFoundByName()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            Insert(new ShopReport { ShopId = shopId, Name = "Stock", Url = "reports/stock" });
+            Insert(new ShopReport { ShopId = shopId, Name = "Sales", Url = "reports/sales" });
+
+            Assert.Equal(new[] { "Sales", "Stock" }, shops.GetShopReports(new GetShopReportsRequest { ShopId = shopId }).ShopReports.Select(r => r.Name));
+            Assert.Equal("reports/stock", shops.GetShopReportByName(new GetShopReportByNameRequest { ShopId = shopId, Name = "Stock" }).ShopReport.Url);
+            Assert.Equal(ShopsFault.FaultDetail.ShopReportNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetShopReportByName(new GetShopReportByNameRequest { ShopId = shopId, Name = "Taxes" })).Detail.Error);
+        }
+
+        [Fact]
+        public void ProductsAreImportedFromCsvWithQuotedValues()
+        {
+            Locale english = Insert(new Locale { Code = "en-US", Name = "English" });
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North", LocaleId = english.Id }).Shop.Id;
+            Assert.Equal("Name,Description,ModelNumber,Active", shops.GetImportSchemaByType(new GetImportSchemaByTypeRequest { Type = "Products" }).ImportSchema.Columns);
+            string data = "\"Tea, green\",\"A \"\"fine\"\"\nleaf\",T1,true\r\n\r\nCoffee,,C1,maybe\n";
+
+            GetImportSampleRowsResponse sample = shops.GetImportSampleRows(new GetImportSampleRowsRequest { Type = "Products", Data = data, Count = 5 });
+            Assert.Equal(new[] { "Tea, green", "A \"fine\"\nleaf", "T1", "true" }, sample.Rows[0]);
+            Assert.Equal(2, sample.Rows.Count);
+            Assert.Equal("Row 2: 'maybe' is not a valid Active.", Assert.Single(sample.Problems));
+
+            Assert.Equal(ShopsFault.FaultDetail.InvalidImportRow, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.DoImport(new DoImportRequest { ShopId = shopId, Type = "Products", Data = data })).Detail.Error);
+            shops.DoImport(new DoImportRequest { ShopId = shopId, Type = "Products", Data = data.Replace("maybe", "false") });
+            using (AcsContext db = new AcsContext())
+            {
+                Assert.Equal(new[] { "Coffee", "Tea, green" }, db.ProductTranslations.Where(t => t.LocaleId == english.Id).Select(t => t.Name).OrderBy(n => n));
+                Assert.Equal("T1", db.Products.Single(p => p.Active).ModelNumber);
+            }
+        }
+
+        [Fact]
+        public void CustomersAreImportedAndBadRowsStopTheImport()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            string data = "Ann,Lee,ann@example.com,\"Lee & Co\"\nBob,Ray,,\n";
+
+            Assert.Empty(shops.GetImportSampleRows(new GetImportSampleRowsRequest { Type = "Customers", Data = data, Count = 1 }).Problems);
+            Assert.Equal(new[] { "Row 2: The Email field is required." }, shops.GetImportSampleRows(new GetImportSampleRowsRequest { Type = "Customers", Data = data, Count = 2 }).Problems);
+
+            Assert.Equal(ShopsFault.FaultDetail.InvalidImportRow, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.DoImport(new DoImportRequest { ShopId = shopId, Type = "Customers", Data = "Ann,Lee,ann@example.com,\nBob,Ray,bob@example.com" })).Detail.Error);
+            shops.DoImport(new DoImportRequest { ShopId = shopId, Type = "Customers", Data = data.Replace(",,", ",bob@example.com,") });
+            using (AcsContext db = new AcsContext())
+            {
+                Assert.Equal(new[] { "Lee & Co", "" }, db.Customers.Where(c => c.ShopId == shopId).OrderBy(c => c.Id).Select(c => c.Company));
+            }
+
+            Assert.Equal(ShopsFault.FaultDetail.ImportSchemaNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetImportSchemaByType(new GetImportSchemaByTypeRequest { Type = "Orders" })).Detail.Error);
+        }
+
+        [Fact]
+        public void ActivePageAnchorsAreFoundByPaneSearchAndName()
+        {
+            long shopId = shops.CreateShop(new CreateShopRequest { Name = "North" }).Shop.Id;
+            Insert(new PageAnchor { ShopId = shopId, Name = "News", Pane = "Left", Content = "Spring sale", SortOrder = 2, Active = true });
+            Insert(new PageAnchor { ShopId = shopId, Name = "Welcome", Pane = "Left", Content = "Hello", SortOrder = 1, Active = true });
+            Insert(new PageAnchor { ShopId = shopId, Name = "Old", Pane = "Left", Content = "Winter sale", Active = false });
+            Insert(new PageAnchor { ShopId = shopId, Name = "Menu", Pane = "Top", Content = "Links", Active = true });
+
+            Assert.Equal(new[] { "Welcome", "News" }, shops.GetActivePageAnchorsByPanes(new GetActivePageAnchorsByPanesRequest { ShopId = shopId, Panes = new List<string> { "Left" } }).PageAnchors.Select(a => a.Name));
+            Assert.Equal(new[] { "Menu", "News" }, shops.GetActivePageAnchorsBySearch(new GetActivePageAnchorsBySearchRequest { ShopId = shopId, Term = "N" }).PageAnchors.Select(a => a.Name));
+            Assert.Equal("Hello", shops.GetActivePageAnchorByName(new GetActivePageAnchorByNameRequest { ShopId = shopId, Name = "Welcome" }).PageAnchor.Content);
+            Assert.Equal(ShopsFault.FaultDetail.PageAnchorNotFound, Assert.Throws<FaultException<ShopsFault>>(
+                () => shops.GetActivePageAnchorByName(new GetActivePageAnchorByNameRequest { ShopId = shopId, Name = "Old" })).Detail.Error);
+        }
     }
 }

@@ -147,6 +147,13 @@ namespace Telravex.Acs.Dal
 
         public DbSet<SitemapRole> SitemapRoles { get; set; }
 
+        // Shop reports, import schemas and page anchors
+        public DbSet<ShopReport> ShopReports { get; set; }
+
+        public DbSet<ImportSchema> ImportSchemas { get; set; }
+
+        public DbSet<PageAnchor> PageAnchors { get; set; }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseSqlite(ConnectionString);
@@ -199,6 +206,11 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<Role>().HasIndex(r => r.Name).IsUnique();
             modelBuilder.Entity<UserRole>().HasIndex(r => new { r.UserId, r.RoleId }).IsUnique();
             modelBuilder.Entity<SitemapRole>().HasIndex(r => new { r.SitemapId, r.RoleId }).IsUnique();
+
+            // Shop reports, import schemas and page anchors
+            modelBuilder.Entity<ImportSchema>().HasData(
+                new ImportSchema { Id = 1, Type = "Products", Columns = "Name,Description,ModelNumber,Active" },
+                new ImportSchema { Id = 2, Type = "Customers", Columns = "FirstName,LastName,Email,Company" });
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace Telravex.Acs.Dal
 {
-    /// <summary>A named link that a shop shows in one pane of its pages.</summary>
+    /// <summary>A named block of content that a shop shows in one pane of its pages.</summary>
     public class PageAnchor
     {
         public long Id { get; set; }
@@ -11,7 +11,9 @@ namespace Telravex.Acs.Dal
 
         public string Pane { get; set; }
 
-        public string Url { get; set; }
+        public string Content { get; set; }
+
+        public int SortOrder { get; set; }
 
         public bool Active { get; set; }
     }

@@ -1,6 +1,6 @@
 namespace Telravex.Acs.Dal
 {
-    /// <summary>A report that a shop offers, by name.</summary>
+    /// <summary>A report that a shop offers its administrators, viewed at its Url.</summary>
     public class ShopReport
     {
         public long Id { get; set; }
@@ -9,6 +9,8 @@ namespace Telravex.Acs.Dal
 
         public string Name { get; set; }
 
-        public string Query { get; set; }
+        public string Description { get; set; }
+
+        public string Url { get; set; }
     }
 }

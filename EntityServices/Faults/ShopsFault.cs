@@ -10,7 +10,11 @@ namespace Telravex.Acs.Services.Messages.Shops
             ShopConfigurationNotFound,
             LocaleNotFound,
             CurrencyNotFound,
-            SecretQuestionNotFound
+            SecretQuestionNotFound,
+            ShopReportNotFound,
+            ImportSchemaNotFound,
+            InvalidImportRow,
+            PageAnchorNotFound
         }
 
         public FaultDetail Error { get; set; }

@@ -134,9 +134,11 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Type { get; set; }
 
-        /// <summary>The rows to import, as text in the columns of the type's import schema.</summary>
+        /// <summary>The rows to import: CSV text, without a header, in the columns of the type's import schema.</summary>
+        [Required]
         public string Data { get; set; }
     }
 
@@ -144,6 +146,7 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 
@@ -156,6 +159,7 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        [Required]
         public List<string> Panes { get; set; }
     }
 
@@ -168,6 +172,8 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        /// <summary>Matches anchors whose name or content contains it, in any case.</summary>
+        [Required]
         public string Term { get; set; }
     }
 
@@ -187,21 +193,28 @@ namespace Telravex.Acs.Services.Messages.Shops
 
     public class GetImportSampleRowsRequest
     {
+        [Required]
         public string Type { get; set; }
 
-        /// <summary>The rows to import, as text in the columns of the type's import schema.</summary>
+        /// <summary>The rows to import: CSV text, without a header, in the columns of the type's import schema.</summary>
+        [Required]
         public string Data { get; set; }
 
+        /// <summary>How many of the first rows to answer.</summary>
         public int Count { get; set; }
     }
 
+    /// <summary>The values of the first rows, and what in them would stop their import.</summary>
     public class GetImportSampleRowsResponse
     {
         public List<List<string>> Rows { get; set; }
+
+        public List<string> Problems { get; set; }
     }
 
     public class GetImportSchemaByTypeRequest
     {
+        [Required]
         public string Type { get; set; }
     }
 
@@ -309,6 +322,7 @@ namespace Telravex.Acs.Services.Messages.Shops
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 

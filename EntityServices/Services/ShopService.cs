@@ -2,18 +2,23 @@ namespace Telravex.Acs.Services
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using System.Globalization;
     using System.Linq;
+    using System.Reflection;
+    using System.Text;
     using Microsoft.EntityFrameworkCore;
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
+    using Telravex.Acs.Services.Messages.Customers;
+    using Telravex.Acs.Services.Messages.Products;
     using Telravex.Acs.Services.Messages.Shops;
 
     /// <summary>
-    /// Shops, their configuration rows, the locales they offer, their activity log, secret questions and the
-    /// sitemap of the administration site. The reports, imports and page anchors of IShopService are not written
-    /// yet, so the class does not declare the interface.
+    /// Shops, their configuration rows, the locales they offer, their activity log, reports, imports, page anchors,
+    /// secret questions and the sitemap of the administration site.
     /// </summary>
-    public class ShopService
+    public class ShopService : IShopService
     {
         public CreateShopResponse CreateShop(CreateShopRequest request)
         {
@@ -273,6 +278,139 @@ namespace Telravex.Acs.Services
             }
         }
 
+        /// <summary>The reports the shop offers, by name.</summary>
+        public GetShopReportsResponse GetShopReports(GetShopReportsRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopReportsRequest>(request, "GetShopReportsRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                FindShop(db, request.ShopId);
+                return new GetShopReportsResponse { ShopReports = db.ShopReports.Where(r => r.ShopId == request.ShopId).OrderBy(r => r.Name).ToList() };
+            }
+        }
+
+        public GetShopReportByNameResponse GetShopReportByName(GetShopReportByNameRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetShopReportByNameRequest>(request, "GetShopReportByNameRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                ShopReport report = db.ShopReports.FirstOrDefault(r => r.ShopId == request.ShopId && r.Name == request.Name);
+                if (report == null)
+                {
+                    throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.ShopReportNotFound);
+                }
+
+                return new GetShopReportByNameResponse { ShopReport = report };
+            }
+        }
+
+        /// <summary>The columns that an import of the type reads.</summary>
+        public GetImportSchemaByTypeResponse GetImportSchemaByType(GetImportSchemaByTypeRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetImportSchemaByTypeRequest>(request, "GetImportSchemaByTypeRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                return new GetImportSchemaByTypeResponse { ImportSchema = FindImportSchema(db, request.Type) };
+            }
+        }
+
+        /// <summary>The first Count rows of the CSV text, with the problems that would stop their import.</summary>
+        public GetImportSampleRowsResponse GetImportSampleRows(GetImportSampleRowsRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetImportSampleRowsRequest>(request, "GetImportSampleRowsRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                ImportSchema schema = FindImportSchema(db, request.Type);
+                List<List<string>> rows = CsvRows(request.Data).Take(request.Count).ToList();
+                List<string> problems = new List<string>();
+                ImportRows(schema, rows, problems);
+                return new GetImportSampleRowsResponse { Rows = rows, Problems = problems };
+            }
+        }
+
+        /// <summary>
+        /// Creates a product or customer of the shop for each row of the CSV text, through ProductService or
+        /// CustomerService; products take the shop's locale. A row with a problem stops the import before any is created.
+        /// </summary>
+        public void DoImport(DoImportRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<DoImportRequest>(request, "DoImportRequest");
+            Shop shop;
+            List<object> rows;
+            using (AcsContext db = new AcsContext())
+            {
+                shop = FindShop(db, request.ShopId);
+                List<string> problems = new List<string>();
+                rows = ImportRows(FindImportSchema(db, request.Type), CsvRows(request.Data), problems);
+                if (problems.Count > 0)
+                {
+                    throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.InvalidImportRow);
+                }
+            }
+
+            foreach (object row in rows)
+            {
+                CreateProductRequest product = row as CreateProductRequest;
+                if (product != null)
+                {
+                    product.ShopId = shop.Id;
+                    product.LocaleId = shop.LocaleId ?? 0;
+                    new ProductService().CreateProduct(product);
+                }
+                else
+                {
+                    CreateCustomerRequest customer = (CreateCustomerRequest)row;
+                    customer.ShopId = shop.Id;
+                    new CustomerService().CreateCustomer(customer);
+                }
+            }
+        }
+
+        /// <summary>The shop's active anchors whose name or content contains the term, in any case.</summary>
+        public GetActivePageAnchorsBySearchResponse GetActivePageAnchorsBySearch(GetActivePageAnchorsBySearchRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetActivePageAnchorsBySearchRequest>(request, "GetActivePageAnchorsBySearchRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                string pattern = "%" + request.Term + "%";
+                List<PageAnchor> anchors = ActiveAnchors(db, request.ShopId)
+                    .Where(a => EF.Functions.Like(a.Name, pattern) || EF.Functions.Like(a.Content, pattern))
+                    .OrderBy(a => a.Name)
+                    .ToList();
+                return new GetActivePageAnchorsBySearchResponse { PageAnchors = anchors };
+            }
+        }
+
+        /// <summary>The shop's active anchors in the panes, pane by pane in their order.</summary>
+        public GetActivePageAnchorsByPanesResponse GetActivePageAnchorsByPanes(GetActivePageAnchorsByPanesRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetActivePageAnchorsByPanesRequest>(request, "GetActivePageAnchorsByPanesRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                List<PageAnchor> anchors = ActiveAnchors(db, request.ShopId)
+                    .Where(a => request.Panes.Contains(a.Pane))
+                    .OrderBy(a => a.Pane)
+                    .ThenBy(a => a.SortOrder)
+                    .ToList();
+                return new GetActivePageAnchorsByPanesResponse { PageAnchors = anchors };
+            }
+        }
+
+        public GetActivePageAnchorByNameResponse GetActivePageAnchorByName(GetActivePageAnchorByNameRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetActivePageAnchorByNameRequest>(request, "GetActivePageAnchorByNameRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                PageAnchor anchor = ActiveAnchors(db, request.ShopId).FirstOrDefault(a => a.Name == request.Name);
+                if (anchor == null)
+                {
+                    throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.PageAnchorNotFound);
+                }
+
+                return new GetActivePageAnchorByNameResponse { PageAnchor = anchor };
+            }
+        }
+
         public CreateSecretQuestionResponse CreateSecretQuestion(CreateSecretQuestionRequest request)
         {
             ValidationErrorsExtensions.ValidateRequest<CreateSecretQuestionRequest>(request, "CreateSecretQuestionRequest");
@@ -405,6 +543,108 @@ namespace Telravex.Acs.Services
             {
                 return new GetSitemapAccessByNameAndUserResponse { HasAccess = SitemapsOf(db, request.UserId).Any(s => s.Name == request.Name) };
             }
+        }
+
+        private static IQueryable<PageAnchor> ActiveAnchors(AcsContext db, long shopId)
+        {
+            FindShop(db, shopId);
+            return db.PageAnchors.Where(a => a.ShopId == shopId && a.Active);
+        }
+
+        private static ImportSchema FindImportSchema(AcsContext db, string type)
+        {
+            ImportSchema schema = db.ImportSchemas.FirstOrDefault(s => s.Type == type);
+            if (schema == null)
+            {
+                throw FaultsAssembler.MakeShopsFaultException(ShopsFault.FaultDetail.ImportSchemaNotFound);
+            }
+
+            return schema;
+        }
+
+        /// <summary>
+        /// The create requests of the schema's type filled from the rows, whose values are in the order of the schema's
+        /// columns (the requests' property names); adds to the problems each row of the wrong length, value of the
+        /// wrong type and value that breaks a rule of its property.
+        /// </summary>
+        private static List<object> ImportRows(ImportSchema schema, List<List<string>> rows, List<string> problems)
+        {
+            string[] columns = schema.Columns.Split(',');
+            List<object> requests = new List<object>();
+            for (int number = 1; number <= rows.Count; number++)
+            {
+                List<string> values = rows[number - 1];
+                object request = schema.Type == "Products" ? new CreateProductRequest() : new CreateCustomerRequest();
+                requests.Add(request);
+                if (values.Count != columns.Length)
+                {
+                    problems.Add(string.Format("Row {0}: {1} values for the columns {2}.", number, values.Count, schema.Columns));
+                    continue;
+                }
+
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    PropertyInfo property = request.GetType().GetProperty(columns[i]);
+                    try
+                    {
+                        property.SetValue(request, Convert.ChangeType(values[i], property.PropertyType, CultureInfo.InvariantCulture));
+                    }
+                    catch (FormatException)
+                    {
+                        problems.Add(string.Format("Row {0}: '{1}' is not a valid {2}.", number, values[i], columns[i]));
+                        continue;
+                    }
+
+                    List<ValidationResult> results = new List<ValidationResult>();
+                    Validator.TryValidateProperty(property.GetValue(request), new ValidationContext(request) { MemberName = columns[i] }, results);
+                    problems.AddRange(results.Select(r => string.Format("Row {0}: {1}", number, r.ErrorMessage)));
+                }
+            }
+
+            return requests;
+        }
+
+        /// <summary>The rows of a CSV text; a quoted value may hold commas, line breaks and doubled quotes. Blank lines are skipped.</summary>
+        private static List<List<string>> CsvRows(string text)
+        {
+            List<List<string>> rows = new List<List<string>>();
+            List<string> row = new List<string>();
+            StringBuilder value = new StringBuilder();
+            bool quoted = false;
+            string csv = text + "\n";
+            for (int i = 0; i < csv.Length; i++)
+            {
+                char c = csv[i];
+                if (quoted && c == '"' && i + 1 < csv.Length && csv[i + 1] == '"')
+                {
+                    value.Append(c);
+                    i++;
+                }
+                else if (c == '"')
+                {
+                    quoted = !quoted;
+                }
+                else if (quoted || (c != ',' && c != '\n' && c != '\r'))
+                {
+                    value.Append(c);
+                }
+                else if (c != '\r')
+                {
+                    row.Add(value.ToString());
+                    value.Clear();
+                    if (c == '\n')
+                    {
+                        if (row.Count > 1 || row[0].Length > 0)
+                        {
+                            rows.Add(row);
+                        }
+
+                        row = new List<string>();
+                    }
+                }
+            }
+
+            return rows;
         }
 
         internal static SecretQuestion FindSecretQuestion(AcsContext db, long secretQuestionId)
