@@ -132,6 +132,11 @@ namespace Telravex.Acs.Dal
 
         public DbSet<AffiliatePrice> AffiliatePrices { get; set; }
 
+        // Payment gateways and gift cards
+        public DbSet<PaymentGateway> PaymentGateways { get; set; }
+
+        public DbSet<GiftCard> GiftCards { get; set; }
+
         // Users, roles, secret questions and sitemaps
         public DbSet<User> Users { get; set; }
 

@@ -26,5 +26,7 @@ namespace Telravex.Acs.Dal
         public decimal Balance { get; set; }
 
         public DateTime ExpiryDate { get; set; }
+
+        public bool Active { get; set; }
     }
 }

@@ -1,14 +1,23 @@
 namespace Telravex.Acs.Services.Messages.PaymentGateways
 {
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CreatePaymentGatewayRequest
     {
+        public long ShopId { get; set; }
+
+        [Required]
         public string Name { get; set; }
 
+        [Required]
         public string Url { get; set; }
 
         public string MerchantLogin { get; set; }
+
+        public string MerchantKey { get; set; }
+
+        public bool TestMode { get; set; }
 
         public bool Active { get; set; }
     }
@@ -25,11 +34,13 @@ namespace Telravex.Acs.Services.Messages.PaymentGateways
 
     public class DeletePaymentGatewayResponse
     {
-        public bool Deleted { get; set; }
     }
 
     public class GetPaymentGatewayByNameRequest
     {
+        public long ShopId { get; set; }
+
+        [Required]
         public string Name { get; set; }
     }
 
@@ -52,11 +63,17 @@ namespace Telravex.Acs.Services.Messages.PaymentGateways
     {
         public long Id { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
+        [Required]
         public string Url { get; set; }
 
         public string MerchantLogin { get; set; }
+
+        public string MerchantKey { get; set; }
+
+        public bool TestMode { get; set; }
 
         public bool Active { get; set; }
     }

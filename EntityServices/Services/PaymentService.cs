@@ -1,0 +1,29 @@
+namespace Telravex.Acs.Services
+{
+    using System;
+    using System.Linq;
+    using Telravex.Acs.Dal;
+    using Telravex.Acs.Services.Faults;
+    using Telravex.Acs.Services.Messages.Payments;
+
+    /// <summary>The gift cards that pay for orders.</summary>
+    public class PaymentService : IPaymentService
+    {
+        /// <summary>The gift card of the PIN in the currency that is active, not expired and has a balance left; GiftCardNotFound where there is none.</summary>
+        public GetValidGiftCardByPinForCurrencyResponse GetValidGiftCardByPinForCurrency(GetValidGiftCardByPinForCurrencyRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetValidGiftCardByPinForCurrencyRequest>(request, "GetValidGiftCardByPinForCurrencyRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                DateTime now = DateTime.Now;
+                GiftCard card = db.GiftCards.FirstOrDefault(g => g.Pin == request.Pin && g.CurrencyCode == request.CurrencyCode && g.Active && g.ExpiryDate > now && g.Balance > 0);
+                if (card == null)
+                {
+                    throw FaultsAssembler.MakePaymentsFaultException(PaymentsFault.FaultDetail.GiftCardNotFound);
+                }
+
+                return new GetValidGiftCardByPinForCurrencyResponse { GiftCard = card };
+            }
+        }
+    }
+}
