@@ -127,6 +127,21 @@ namespace Telravex.Acs.Dal
         // Orders
         public DbSet<Order> Orders { get; set; }
 
+        // Shopping carts, wish lists and gift registries
+        public DbSet<ShoppingCart> ShoppingCarts { get; set; }
+
+        public DbSet<LineItem> LineItems { get; set; }
+
+        public DbSet<RecurringItem> RecurringItems { get; set; }
+
+        public DbSet<WishList> WishLists { get; set; }
+
+        public DbSet<WishListItem> WishListItems { get; set; }
+
+        public DbSet<GiftRegistry> GiftRegistries { get; set; }
+
+        public DbSet<GiftRegistryItem> GiftRegistryItems { get; set; }
+
         // Affiliates and their prices
         public DbSet<Affiliate> Affiliates { get; set; }
 

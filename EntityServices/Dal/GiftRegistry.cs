@@ -14,6 +14,8 @@ namespace Telravex.Acs.Dal
         public string Name { get; set; }
 
         public DateTime EventDate { get; set; }
+
+        public long? ShippingContactId { get; set; }
     }
 
     /// <summary>A product variation wished for in a gift registry: how many are asked for and bought.</summary>

@@ -13,6 +13,9 @@ namespace Telravex.Acs.Dal
 
         public long RecurringProfileId { get; set; }
 
+        /// <summary>The cart line that the item was made from, if any.</summary>
+        public long? LineItemId { get; set; }
+
         public int Quantity { get; set; }
 
         public DateTime NextDate { get; set; }

@@ -13,6 +13,9 @@ namespace Telravex.Acs.Dal
 
         public string CurrencyCode { get; set; }
 
+        /// <summary>The affiliate that sent the customer, if any.</summary>
+        public long? AffiliateId { get; set; }
+
         public DateTime CreatedDate { get; set; }
     }
 
@@ -30,6 +33,9 @@ namespace Telravex.Acs.Dal
         public int Quantity { get; set; }
 
         public decimal Price { get; set; }
+
+        /// <summary>The gift registry item that the line buys, if any.</summary>
+        public long? GiftRegistryItemId { get; set; }
 
         public long? LineItemStatusId { get; set; }
 

@@ -11,6 +11,9 @@ namespace Telravex.Acs.Dto.ShoppingCarts
 
         public int Quantity { get; set; }
 
+        /// <summary>The unit price, at the price tier of the quantity.</summary>
         public decimal Price { get; set; }
+
+        public decimal LineTotal { get; set; }
     }
 }

@@ -2,6 +2,7 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class AddGiftRegistryItemNoteRequest
@@ -22,6 +23,7 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
 
         public long ProductVariationId { get; set; }
 
+        [Range(1, int.MaxValue)]
         public int RequestedQuantity { get; set; }
     }
 
@@ -36,9 +38,12 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
 
         public long CustomerId { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
         public DateTime EventDate { get; set; }
+
+        public long? ShippingContactId { get; set; }
     }
 
     public class CreateGiftRegistryResponse
@@ -116,11 +121,12 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
         public bool Removed { get; set; }
     }
 
-    /// <summary>The registries of the shop whose name holds the search term.</summary>
+    /// <summary>The registries of the shop whose name or customer's name holds the search term.</summary>
     public class SearchGiftRegistriesRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string SearchTerm { get; set; }
     }
 
@@ -133,6 +139,7 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
     {
         public long GiftRegistryItemId { get; set; }
 
+        [Range(1, int.MaxValue)]
         public int RequestedQuantity { get; set; }
     }
 
@@ -145,9 +152,12 @@ namespace Telravex.Acs.Services.Messages.GiftRegistries
     {
         public long Id { get; set; }
 
+        [Required]
         public string Name { get; set; }
 
         public DateTime EventDate { get; set; }
+
+        public long? ShippingContactId { get; set; }
     }
 
     public class UpdateGiftRegistryResponse

@@ -1,6 +1,7 @@
 namespace Telravex.Acs.Services.Messages.ShoppingCarts
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Messages.Promotions;
 
@@ -8,23 +9,35 @@ namespace Telravex.Acs.Services.Messages.ShoppingCarts
     {
         public long ShoppingCartId { get; set; }
 
-        public List<long> AffiliateIds { get; set; }
+        public long AffiliateId { get; set; }
     }
 
-    /// <summary>The affiliates of the cart.</summary>
     public class AssociateAffiliatesResponse
     {
-        public List<Affiliate> Affiliates { get; set; }
+        public ShoppingCart ShoppingCart { get; set; }
     }
 
-    /// <summary>Moves the lines of a cart to an order.</summary>
+    /// <summary>A quantity of a variation to put into a cart, bought for a gift registry item if one is given.</summary>
+    public class CartLine
+    {
+        public long ProductVariationId { get; set; }
+
+        [Range(1, int.MaxValue)]
+        public int Quantity { get; set; }
+
+        public long? GiftRegistryItemId { get; set; }
+    }
+
+    /// <summary>Puts the lines into the cart, adding to a line of the same variation (and registry item) that is there.</summary>
     public class AssociateLineItemsRequest
     {
         public long ShoppingCartId { get; set; }
 
-        public long OrderId { get; set; }
+        [Required]
+        public List<CartLine> Lines { get; set; }
     }
 
+    /// <summary>All the lines of the cart.</summary>
     public class AssociateLineItemsResponse
     {
         public List<Dal.LineItem> LineItems { get; set; }
@@ -94,8 +107,10 @@ namespace Telravex.Acs.Services.Messages.ShoppingCarts
     {
         public long ShoppingCartId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
+        [Required]
         public string LocaleCode { get; set; }
     }
 
@@ -108,6 +123,7 @@ namespace Telravex.Acs.Services.Messages.ShoppingCarts
 
         public decimal SubTotal { get; set; }
 
+        /// <summary>The promotion of the code asked for and what it saves, where it applies.</summary>
         public AppliedPromotion AppliedPromotion { get; set; }
 
         public decimal Total { get; set; }

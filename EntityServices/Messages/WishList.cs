@@ -1,8 +1,10 @@
 namespace Telravex.Acs.Services.Messages.WishList
 {
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
+    /// <summary>Puts the item, in its quantity, into the cart as AssociateLineItems does.</summary>
     public class CopyWishListItemToCartRequest
     {
         public long WishListItemId { get; set; }
@@ -41,6 +43,7 @@ namespace Telravex.Acs.Services.Messages.WishList
     {
         public long CustomerId { get; set; }
 
+        [Required]
         public string Name { get; set; }
     }
 
@@ -54,6 +57,7 @@ namespace Telravex.Acs.Services.Messages.WishList
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string SearchTerm { get; set; }
     }
 
@@ -76,6 +80,7 @@ namespace Telravex.Acs.Services.Messages.WishList
     {
         public long WishListItemId { get; set; }
 
+        [Range(1, int.MaxValue)]
         public int Quantity { get; set; }
     }
 

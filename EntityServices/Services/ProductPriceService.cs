@@ -94,7 +94,7 @@ namespace Telravex.Acs.Services
                         PriceTierId = t.Id,
                         MinimumQuantity = t.MinimumQuantity,
                         PercentOff = t.PercentOff,
-                        Price = Math.Round(price.Price * (100m - t.PercentOff) / 100m, 2, MidpointRounding.AwayFromZero)
+                        Price = TierPrice(price.Price, t.PercentOff)
                     })
                     .ToList();
                 return new GetTieredProductPricesResponse { TieredPrices = tiered };
@@ -108,6 +108,12 @@ namespace Telravex.Acs.Services
             {
                 return new ReadProductPriceByCurrencyResponse { ProductPrice = FindPrice(db, request.ProductVariationId, request.CurrencyCode) };
             }
+        }
+
+        /// <summary>The price less the tier's percentage, rounded to cents.</summary>
+        internal static decimal TierPrice(decimal price, decimal percentOff)
+        {
+            return Math.Round(price * (100m - percentOff) / 100m, 2, MidpointRounding.AwayFromZero);
         }
 
         private static void CheckVariationExists(AcsContext db, long productVariationId)
