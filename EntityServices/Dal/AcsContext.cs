@@ -127,6 +127,16 @@ namespace Telravex.Acs.Dal
         // Orders
         public DbSet<Order> Orders { get; set; }
 
+        public DbSet<OrderStatus> OrderStatuses { get; set; }
+
+        public DbSet<LineItemStatus> LineItemStatuses { get; set; }
+
+        public DbSet<Payment> Payments { get; set; }
+
+        public DbSet<PaymentStatus> PaymentStatuses { get; set; }
+
+        public DbSet<TaxRate> TaxRates { get; set; }
+
         // Shopping carts, wish lists and gift registries
         public DbSet<ShoppingCart> ShoppingCarts { get; set; }
 
@@ -236,6 +246,21 @@ namespace Telravex.Acs.Dal
             modelBuilder.Entity<CustomerGroupMember>().HasIndex(m => new { m.CustomerGroupId, m.CustomerId }).IsUnique();
             modelBuilder.Entity<CustomerGroupProduct>().HasIndex(l => new { l.CustomerGroupId, l.ProductId }).IsUnique();
             modelBuilder.Entity<CustomerGroupDepartment>().HasIndex(l => new { l.CustomerGroupId, l.DepartmentId }).IsUnique();
+
+            // Orders
+            modelBuilder.Entity<OrderStatus>().HasData(
+                new OrderStatus { Id = 1, Name = "New" },
+                new OrderStatus { Id = 2, Name = "Complete" },
+                new OrderStatus { Id = 3, Name = "Rejected" },
+                new OrderStatus { Id = 4, Name = "Shipped" });
+            modelBuilder.Entity<PaymentStatus>().HasData(
+                new PaymentStatus { Id = 1, Name = "Pending" },
+                new PaymentStatus { Id = 2, Name = "Completed" },
+                new PaymentStatus { Id = 3, Name = "Failed" });
+            modelBuilder.Entity<LineItemStatus>().HasData(
+                new LineItemStatus { Id = 1, Name = "New" },
+                new LineItemStatus { Id = 2, Name = "Shipped" },
+                new LineItemStatus { Id = 3, Name = "Returned" });
 
             // Users, roles, secret questions and sitemaps
             modelBuilder.Entity<User>().HasIndex(u => u.UserName).IsUnique();

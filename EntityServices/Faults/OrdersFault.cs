@@ -7,7 +7,9 @@ namespace Telravex.Acs.Services.Messages.Orders
         {
             OrderNotFound,
             LineItemNotFound,
-            OrderStatusNotFound
+            OrderStatusNotFound,
+            LineItemStatusNotFound,
+            ShoppingCartEmpty
         }
 
         public FaultDetail Error { get; set; }

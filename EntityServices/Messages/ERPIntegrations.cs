@@ -1,17 +1,17 @@
 namespace Telravex.Acs.Services.Messages.ERPIntegrations
 {
-    public class CreateContactRequest
+    /// <summary>A contact that the shop's ERP system pushes in, as ContactService.CreateContact takes it.</summary>
+    public class CreateContactRequest : Contacts.CreateContactRequest
     {
-        public long ContactId { get; set; }
     }
 
-    public class CreateOrderRequest
+    /// <summary>An order that the shop's ERP system pushes in, as OrderService.CreateOrder takes it.</summary>
+    public class CreateOrderRequest : Orders.CreateOrderRequest
     {
-        public long OrderId { get; set; }
     }
 
-    public class CreateProductRequest
+    /// <summary>A product that the shop's ERP system pushes in, as ProductService.CreateProduct takes it.</summary>
+    public class CreateProductRequest : Products.CreateProductRequest
     {
-        public long ProductId { get; set; }
     }
 }

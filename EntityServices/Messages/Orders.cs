@@ -2,22 +2,40 @@ namespace Telravex.Acs.Services.Messages.Orders
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
+    /// <summary>
+    /// Turns the shop's cart into an order priced in the currency (less what the promotion of the code saves),
+    /// shipped by the method to the shipping contact, with the payments to take.
+    /// </summary>
     public class CreateOrderRequest
     {
         public long ShopId { get; set; }
 
-        public long? CustomerId { get; set; }
+        public long ShoppingCartId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
 
-        public string Email { get; set; }
+        public string PromoCode { get; set; }
+
+        public long ShippingMethodId { get; set; }
+
+        public long BillingContactId { get; set; }
+
+        public long ShippingContactId { get; set; }
+
+        /// <summary>Amount and gateway with the card details, or amount and gift card PIN.</summary>
+        [Required]
+        public List<Payment> Payments { get; set; }
     }
 
     public class CreateOrderResponse
     {
         public Order Order { get; set; }
+
+        public List<Payment> Payments { get; set; }
     }
 
     public class EmailWarehouseAboutOrderRequest
@@ -42,9 +60,11 @@ namespace Telravex.Acs.Services.Messages.Orders
         public Order Order { get; set; }
     }
 
-    /// <summary>An order of a customer; the admin lookup does not check the customer.</summary>
+    /// <summary>An order of the shop, of the customer; the admin lookup does not check the customer.</summary>
     public class GetOrderDetailsRequest
     {
+        public long ShopId { get; set; }
+
         public long OrderId { get; set; }
 
         public long CustomerId { get; set; }
@@ -71,12 +91,14 @@ namespace Telravex.Acs.Services.Messages.Orders
         public List<LineItem> LineItems { get; set; }
     }
 
-    /// <summary>The orders of the shop whose id or email holds the search term, placed between the dates given.</summary>
+    /// <summary>The orders of the shop whose id is or email holds the search term, of the status and placed between the dates given.</summary>
     public class GetOrdersBySearchRequest
     {
         public long ShopId { get; set; }
 
         public string SearchTerm { get; set; }
+
+        public long? OrderStatusId { get; set; }
 
         public DateTime? FromDate { get; set; }
 
@@ -113,10 +135,12 @@ namespace Telravex.Acs.Services.Messages.Orders
         public decimal Tax { get; set; }
     }
 
+    /// <summary>The shop's orders placed today in the currency.</summary>
     public class GetTodaysOrderStatsRequest
     {
         public long ShopId { get; set; }
 
+        [Required]
         public string CurrencyCode { get; set; }
     }
 
@@ -186,6 +210,7 @@ namespace Telravex.Acs.Services.Messages.Orders
 
         public long OrderStatusId { get; set; }
 
+        [Required]
         public string Email { get; set; }
     }
 
