@@ -197,6 +197,157 @@ namespace Telravex.Acs.Services.Tests
             Assert.Contains("Name", fault.Detail.Errors.Single());
         }
 
+        [Fact]
+        public void ListingsAnswerNamesAndLowestPricesByPage()
+        {
+            Currency euro = Insert(new Currency { Code = "EUR" });
+            Product chair = Add("Chair");
+            Add("Bed");
+            Add("Lamp");
+            Insert(new Product { ShopId = 999 });
+            foreach ((bool active, decimal price) in new[] { (true, 30m), (true, 20m), (false, 5m) })
+            {
+                Insert(new ProductPrice { ProductVariationId = Variation(chair, active).Id, CurrencyId = euro.Id, Price = price });
+            }
+
+            ProductsResponse page = products.GetProducts(Fill(new GetProductsRequest { CurrencyCode = "EUR", PageSize = 2 }));
+            Assert.Equal(3, page.TotalCount);
+            AssertNames(page, "Bed", "Chair");
+            Assert.Equal(new decimal?[] { null, 20 }, page.Products.Select(i => i.Price));
+            AssertNames(products.GetProducts(Fill(new GetProductsRequest { PageIndex = 1, PageSize = 2 })), "Lamp");
+        }
+
+        [Fact]
+        public void DepartmentListingsHeedSubDepartmentsAndGroups()
+        {
+            CustomerGroup group = Insert(new CustomerGroup { ShopId = shop.Id });
+            Insert(new CustomerGroupMember { CustomerGroupId = group.Id, CustomerId = 5 });
+            Product trade = Add("Trade", new Product { Active = true });
+            Insert(new CustomerGroupProduct { CustomerGroupId = group.Id, ProductId = trade.Id });
+            Department parent = InDepartment(null, Add("Lamp", new Product { Active = true, FeaturedDepartment = true }), Add("Old"), trade);
+            Department child = InDepartment(parent.Id, Add("Bulb", new Product { Active = true }));
+
+            AssertNames(products.GetProductsByDepartmentAll(Fill(new GetProductsByDepartmentAllRequest { DepartmentId = parent.Id })), "Bulb", "Lamp", "Old", "Trade");
+            GetProductsByDepartmentRequest request = Fill(new GetProductsByDepartmentRequest { DepartmentId = parent.Id });
+            AssertNames(products.GetProductsByDepartmentAdmin(request), "Lamp", "Old", "Trade");
+            AssertNames(products.GetProductsByDepartment(request), "Lamp");
+            request.CustomerId = 5;
+            AssertNames(products.GetProductsByDepartment(request), "Lamp", "Trade");
+            AssertNames(products.GetProductsDepartmentFeatured(Fill(new GetProductsDepartmentFeaturedRequest { DepartmentId = parent.Id })), "Lamp");
+
+            Insert(new CustomerGroupDepartment { CustomerGroupId = group.Id, DepartmentId = child.Id });
+            request.DepartmentId = child.Id;
+            AssertNames(products.GetProductsByDepartment(request), "Bulb");
+            request.CustomerId = null;
+            AssertFault(ProductsFault.FaultDetail.DepartmentNotFound, () => products.GetProductsByDepartment(request));
+            request.DepartmentId = 999;
+            AssertFault(ProductsFault.FaultDetail.DepartmentNotFound, () => products.GetProductsByDepartmentAdmin(request));
+        }
+
+        [Fact]
+        public void ManufacturerFeaturedAndNewListings()
+        {
+            Add("Bed", new Product { ManufacturerId = 7, ModelNumber = "B-2", DateAdded = DateTime.UtcNow.AddDays(-2) });
+            Add("Chair", new Product { ManufacturerId = 7, ModelNumber = "A-9", DateAdded = DateTime.UtcNow.AddDays(-30) });
+            Add("Lamp", new Product { FeaturedHome = true, DateAdded = DateTime.UtcNow });
+
+            GetProductsByManufacturerRequest request = Fill(new GetProductsByManufacturerRequest { ManufacturerId = 7 });
+            AssertNames(products.GetProductsByManufacturer(request), "Bed", "Chair");
+            AssertNames(products.GetProductsModelNo(request), "Chair", "Bed");
+            AssertNames(products.GetProductsHomeFeatured(Fill(new GetProductsHomeFeaturedRequest())), "Lamp");
+            AssertNames(products.GetProductsNew(Fill(new GetProductsNewRequest { Days = 7 })), "Bed", "Lamp");
+        }
+
+        [Fact]
+        public void ProductsLinkedToAProductOrGivenByIdOrType()
+        {
+            ProductType lighting = Insert(new ProductType { ShopId = shop.Id, Name = "Lighting" });
+            Product lamp = Add("Lamp", new Product { Active = true });
+            Product bulb = Add("Bulb", new Product { Active = true, ProductTypeId = lighting.Id });
+            Product shade = Add("Shade");
+            products.SetRelatedProducts(new SetRelatedProductsRequest { ProductId = lamp.Id, RelatedProductIds = new List<long> { bulb.Id } });
+            products.AddProductsToGroup(new SetProductGroupRequest { ProductId = lamp.Id, ProductIds = new List<long> { shade.Id } });
+
+            AssertNames(products.GetRelatedProducts(Fill(new GetRelatedProductsRequest { ProductId = lamp.Id })), "Bulb");
+            AssertNames(products.GetProductsGroupByProductId(Fill(new GetProductsGroupByProductIdRequest { ProductId = lamp.Id })), "Shade");
+            AssertNames(products.GetActiveProductsByIds(Fill(new GetActiveProductsByIdsRequest { ProductIds = new List<long> { lamp.Id, bulb.Id, shade.Id } })), "Bulb", "Lamp");
+            AssertNames(products.GetProductsByTypeName(Fill(new GetProductsByTypeNameRequest { TypeName = "Lighting" })), "Bulb");
+            AssertFault(ProductsFault.FaultDetail.ProductNotFound, () => products.GetRelatedProducts(Fill(new GetRelatedProductsRequest { ProductId = 999 })));
+        }
+
+        [Fact]
+        public void ProductsFromOrdersComeMostBoughtFirst()
+        {
+            Product lamp = Add("Lamp");
+            ProductVariation[] variations = { Variation(lamp), Variation(Add("Bulb")), Variation(Add("Shade")), Variation(Add("Bed")) };
+            Order old = Insert(new Order { ShopId = shop.Id });
+            Order recent = Insert(new Order { ShopId = shop.Id, CreatedDate = DateTime.Now.AddDays(-1) });
+            foreach ((Order order, int variation, int quantity) in new[] { (old, 3, 5), (old, 0, 1), (old, 2, 1), (recent, 0, 1), (recent, 1, 3) })
+            {
+                Insert(new LineItem { OrderId = order.Id, ProductVariationId = variations[variation].Id, Quantity = quantity });
+            }
+
+            AssertNames(products.GetProductsPurchasedInDateRange(
+                Fill(new GetProductsPurchasedInDateRangeRequest { StartDate = DateTime.Now.AddDays(-7), EndDate = DateTime.Now })), "Bulb", "Lamp");
+            AssertNames(products.GetProductsAlsoBought(Fill(new GetProductsAlsoBoughtRequest { ProductId = lamp.Id })), "Bed", "Bulb", "Shade");
+            AssertNames(products.GetProductsTopSelling(Fill(new GetProductsTopSellingRequest())), "Bed", "Bulb", "Lamp", "Shade");
+        }
+
+        [Fact]
+        public void ProductsOnSaleHaveADiscountPriceOrPromotion()
+        {
+            DateTime now = DateTime.Now;
+            Insert(new DiscountPrice { ProductVariationId = Variation(Add("Cut")).Id, EndDate = now.AddDays(1) });
+            Insert(new DiscountPrice { ProductVariationId = Variation(Add("Expired")).Id, EndDate = now.AddDays(-1) });
+            Add("Promoted", new Product { ManufacturerId = 7 });
+            Product stopped = Add("Stopped");
+            Promotion running = Insert(new Promotion { ShopId = shop.Id, Active = true, EndDate = now.AddDays(1) });
+            Promotion inactive = Insert(new Promotion { ShopId = shop.Id, EndDate = now.AddDays(1) });
+            Insert(new PromotionTarget { PromotionId = running.Id, TargetType = PromotionTargetType.Manufacturer, TargetId = 7 });
+            Insert(new PromotionTarget { PromotionId = inactive.Id, TargetType = PromotionTargetType.Product, TargetId = stopped.Id });
+
+            AssertNames(products.GetProductsOnSale(Fill(new GetProductsOnSaleRequest())), "Cut", "Promoted");
+        }
+
+        [Fact]
+        public void SearchesFindTheTermInNameDescriptionOrModelNumber()
+        {
+            Department department = InDepartment(null, Add("Lamp", new Product { Active = true, ManufacturerId = 7 }), Add("Shade", new Product(), "Fits any lamp"));
+            Add("Bulb", new Product { Active = true, ManufacturerId = 7, ModelNumber = "LAMP-B" });
+            Add("Bed");
+
+            AssertNames(products.SearchProducts(Fill(new SearchProductsRequest { Term = "Lamp" })), "Bulb", "Lamp", "Shade");
+            AssertNames(products.SearchActiveProducts(Fill(new SearchActiveProductsRequest { Term = "Lamp" })), "Bulb", "Lamp");
+            AssertNames(products.GetActiveProductsBySearch(Fill(new GetActiveProductsBySearchRequest { Term = "Lamp" })), "Bulb", "Lamp");
+            AssertNames(products.SearchProductsByDepartment(Fill(new SearchProductsByDepartmentRequest { Term = "Lamp", DepartmentId = department.Id })), "Lamp", "Shade");
+            AssertNames(products.SearchProductsByManufacturer(Fill(new SearchProductsByManufacturerRequest { Term = "Lamp", ManufacturerId = 7 })), "Bulb", "Lamp");
+            AssertNames(products.SearchProductsByDepartmentAndManufacturer(
+                Fill(new SearchProductsByDepartmentAndManufacturerRequest { Term = "Lamp", DepartmentId = department.Id, ManufacturerId = 7 })), "Lamp");
+            Assert.Throws<FaultException<ValidationFault>>(() => products.SearchProducts(Fill(new SearchProductsRequest { Term = "" })));
+        }
+
+        [Fact]
+        public void PredictiveSearchAnswersTheFirstNamesBeginningWithTheTerm()
+        {
+            Array.ForEach(new[] { "Lamp", "Lantern", "Lamb", "Blue lamp" }, name => Add(name));
+            AssertNames(products.GetPredictiveSearchResults(Fill(new GetPredictiveSearchResultsRequest { Term = "la", PageSize = 2 })), "Lamb", "Lamp");
+        }
+
+        [Fact]
+        public void ComparisonShowsTypingInformation()
+        {
+            ProductType book = Insert(new ProductType { ShopId = shop.Id });
+            ProductTypeAttribute author = Insert(new ProductTypeAttribute { ProductTypeId = book.Id, Name = "Author" });
+            List<long> ids = new[] { ("B", "Bob"), ("A", "Ann"), ("C", "Cy") }
+                .Select(b => Insert(new ProductTypingValue { ProductId = Add(b.Item1, new Product { ProductTypeId = book.Id }).Id, ProductTypeAttributeId = author.Id, Value = b.Item2 }).ProductId)
+                .ToList();
+
+            GetProductsComparisonResponse compared = products.GetProductsComparison(Fill(new GetProductsComparisonRequest { ProductIds = ids.Take(2).ToList() }));
+            AssertNames(compared, "A", "B");
+            Assert.Equal("Author", compared.Attributes.Single().Name);
+            Assert.Equal(new[] { "Bob", "Ann" }, compared.Values.Select(v => v.Value));
+        }
+
         private static void AssertFault(ProductsFault.FaultDetail detail, Action action)
         {
             Assert.Equal(detail, Assert.Throws<FaultException<ProductsFault>>(action).Detail.Error);
@@ -205,6 +356,47 @@ namespace Telravex.Acs.Services.Tests
         private Product Create(string name, bool active = true)
         {
             return products.CreateProduct(new CreateProductRequest { ShopId = shop.Id, LocaleId = english.Id, Name = name, ModelNumber = "L-1", Active = active }).Product;
+        }
+
+        private static void AssertNames(ProductsResponse response, params string[] names)
+        {
+            Assert.Equal(names, response.Products.Select(i => i.Name));
+        }
+
+        private static ProductVariation Variation(Product product, bool active = true)
+        {
+            return Insert(new ProductVariation { ProductId = product.Id, Active = active });
+        }
+
+        private Product Add(string name, Product product = null, string description = null)
+        {
+            product = product ?? new Product();
+            product.ShopId = shop.Id;
+            Insert(product);
+            Insert(new ProductTranslation { ProductId = product.Id, LocaleId = english.Id, Name = name, Description = description });
+            return product;
+        }
+
+        private Department InDepartment(long? parentId, params Product[] members)
+        {
+            Department department = Insert(new Department { ShopId = shop.Id, ParentId = parentId, Active = true });
+            foreach (Product product in members)
+            {
+                Insert(new ProductDepartment { ProductId = product.Id, DepartmentId = department.Id });
+            }
+
+            return department;
+        }
+
+        private T Fill<T>(T request) where T : ProductsPageRequest
+        {
+            request.LocaleId = english.Id;
+            if (request is ShopProductsRequest listing)
+            {
+                listing.ShopId = shop.Id;
+            }
+
+            return request;
         }
     }
 }

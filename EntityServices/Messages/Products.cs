@@ -97,31 +97,18 @@ namespace Telravex.Acs.Services.Messages.Products
         public List<Department> Departments { get; set; }
     }
 
-    public class GetActiveProductsByIdsRequest
+    public class GetActiveProductsByIdsRequest : ProductsPageRequest
     {
+        [Required]
         public List<long> ProductIds { get; set; }
-
-        public long LocaleId { get; set; }
     }
 
-    public class GetActiveProductsBySearchRequest
+    public class GetActiveProductsBySearchRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetActiveProductsBySearchResponse
+    public class GetActiveProductsBySearchResponse : ProductsResponse
     {
-        public List<Product> Products { get; set; }
-
-        public int TotalCount { get; set; }
     }
 
     public class GetDigitalDownloadsByProductRequest
@@ -144,20 +131,12 @@ namespace Telravex.Acs.Services.Messages.Products
         public List<Inventory> Inventories { get; set; }
     }
 
-    public class GetPredictiveSearchResultsRequest
+    public class GetPredictiveSearchResultsRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetPredictiveSearchResultsResponse
+    public class GetPredictiveSearchResultsResponse : ProductsResponse
     {
-        public List<Product> Products { get; set; }
     }
 
     public class GetProductImagesRequest
@@ -202,194 +181,134 @@ namespace Telravex.Acs.Services.Messages.Products
         public List<ProductDigitalDownload> DigitalDownloads { get; set; }
     }
 
-    public class GetProductsAlsoBoughtRequest
+    public class GetProductsAlsoBoughtRequest : ProductsPageRequest
     {
         public long ProductId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsByDepartmentAllRequest
+    public class GetProductsByDepartmentAllRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
+        public long DepartmentId { get; set; }
+    }
 
-        public long LocaleId { get; set; }
-
+    public class GetProductsByDepartmentRequest : ShopProductsRequest
+    {
         public long DepartmentId { get; set; }
 
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
+        /// <summary>The customer whose groups decide what GetProductsByDepartment shows; none: only what is for all.</summary>
+        public long? CustomerId { get; set; }
     }
 
-    public class GetProductsByDepartmentRequest
+    public class GetProductsByManufacturerRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public long DepartmentId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
-    }
-
-    public class GetProductsByManufacturerRequest
-    {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public long ManufacturerId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsByTypeNameRequest
+    public class GetProductsByTypeNameRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public string TypeName { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsByTypeNameResponse
+    public class GetProductsByTypeNameResponse : ProductsResponse
     {
-        public List<Product> Products { get; set; }
-
-        public int TotalCount { get; set; }
     }
 
-    public class GetProductsComparisonRequest
+    public class GetProductsComparisonRequest : ProductsPageRequest
     {
+        [Required]
         public List<long> ProductIds { get; set; }
-
-        public long LocaleId { get; set; }
     }
 
-    public class GetProductsComparisonResponse
+    /// <summary>The products side by side: the attributes of their product types and their values for them.</summary>
+    public class GetProductsComparisonResponse : ProductsResponse
     {
-        public List<Product> Products { get; set; }
+        public List<ProductTypeAttribute> Attributes { get; set; }
+
+        public List<ProductTypingValue> Values { get; set; }
     }
 
-    public class GetProductsDepartmentFeaturedRequest
+    public class GetProductsDepartmentFeaturedRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public long DepartmentId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsGroupByProductIdRequest
+    public class GetProductsGroupByProductIdRequest : ProductsPageRequest
     {
         public long ProductId { get; set; }
-
-        public long LocaleId { get; set; }
     }
 
-    public class GetProductsHomeFeaturedRequest
+    public class GetProductsHomeFeaturedRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsNewRequest
+    public class GetProductsNewRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
+        /// <summary>How many days back a product counts as new.</summary>
+        public int Days { get; set; }
     }
 
-    public class GetProductsOnSaleRequest
+    public class GetProductsOnSaleRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsPurchasedInDateRangeRequest
+    public class GetProductsPurchasedInDateRangeRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public DateTime StartDate { get; set; }
 
         public DateTime EndDate { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsRequest
+    public class GetProductsRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetProductsTopSellingRequest
+    public class GetProductsTopSellingRequest : ShopProductsRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class GetRelatedProductsRequest
+    public class GetRelatedProductsRequest : ProductsPageRequest
     {
         public long ProductId { get; set; }
+    }
 
+    /// <summary>A product as listings show it: with its name in the request's locale and its price in the request's currency.</summary>
+    public class ProductListItem
+    {
+        public Product Product { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>The lowest price of its active variations; null where the request gives no currency or it has no price in it.</summary>
+        public decimal? Price { get; set; }
+    }
+
+    /// <summary>What every product listing takes: the locale of the names, the currency of the prices (if any) and the page.</summary>
+    public abstract class ProductsPageRequest
+    {
         public long LocaleId { get; set; }
 
+        public string CurrencyCode { get; set; }
+
+        /// <summary>The page, from 0.</summary>
         public int PageIndex { get; set; }
 
+        /// <summary>The products on a page; 0 for all of them.</summary>
         public int PageSize { get; set; }
     }
 
+    /// <summary>A page of products, and how many there are on all pages.</summary>
     public class ProductsResponse
     {
-        public List<Product> Products { get; set; }
+        public List<ProductListItem> Products { get; set; }
 
         public int TotalCount { get; set; }
+    }
+
+    /// <summary>A search of a shop's products by a term in the name, description or model number.</summary>
+    public abstract class ProductSearchRequest : ShopProductsRequest
+    {
+        [Required]
+        public string Term { get; set; }
     }
 
     public class RemoveInventoryRequest
@@ -441,77 +360,29 @@ namespace Telravex.Acs.Services.Messages.Products
     {
     }
 
-    public class SearchActiveProductsRequest
+    public class SearchActiveProductsRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class SearchProductsByDepartmentAndManufacturerRequest
+    public class SearchProductsByDepartmentAndManufacturerRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public long DepartmentId { get; set; }
 
         public long ManufacturerId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class SearchProductsByDepartmentRequest
+    public class SearchProductsByDepartmentRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public long DepartmentId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class SearchProductsByManufacturerRequest
+    public class SearchProductsByManufacturerRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
         public long ManufacturerId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
-    public class SearchProductsRequest
+    public class SearchProductsRequest : ProductSearchRequest
     {
-        public long ShopId { get; set; }
-
-        public long LocaleId { get; set; }
-
-        public string Term { get; set; }
-
-        public int PageIndex { get; set; }
-
-        public int PageSize { get; set; }
     }
 
     public class SetProductGroupRequest
@@ -574,6 +445,12 @@ namespace Telravex.Acs.Services.Messages.Products
     public class SetRelatedProductsResponse
     {
         public List<Product> RelatedProducts { get; set; }
+    }
+
+    /// <summary>A listing of the products of a shop.</summary>
+    public abstract class ShopProductsRequest : ProductsPageRequest
+    {
+        public long ShopId { get; set; }
     }
 
     public class UpdateInventoriesRequest

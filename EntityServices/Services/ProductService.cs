@@ -9,10 +9,9 @@ namespace Telravex.Acs.Services
 
     /// <summary>
     /// The products of a shop: their text per locale, departments, related products, groups, images, digital
-    /// downloads and stock. The listings and searches of IProductService come later; until then the class does
-    /// not declare the interface.
+    /// downloads and stock, and the listings and searches that show them a page at a time.
     /// </summary>
-    public class ProductService
+    public class ProductService : IProductService
     {
         public CreateProductResponse CreateProduct(CreateProductRequest request)
         {
@@ -285,6 +284,215 @@ namespace Telravex.Acs.Services
                     RelatedProducts = RelatedProductsOf(db, product.Id),
                     DigitalDownloads = DigitalDownloadsOf(db, product.Id)
                 };
+            }
+        }
+
+        /// <summary>All the products of the shop.</summary>
+        public ProductsResponse GetProducts(GetProductsRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => ShopProducts(db, request));
+        }
+
+        /// <summary>The products of the department and of the departments below it.</summary>
+        public ProductsResponse GetProductsByDepartmentAll(GetProductsByDepartmentAllRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => InDepartment(db, ShopProducts(db, request), request.DepartmentId, true));
+        }
+
+        /// <summary>
+        /// The active products of the department that the customer's groups may see: a product or department linked to
+        /// customer groups is for their members only. A department the customer may not see counts as not there.
+        /// </summary>
+        public ProductsResponse GetProductsByDepartment(GetProductsByDepartmentRequest request)
+        {
+            return Listing<ProductsResponse>(request, db =>
+            {
+                IQueryable<Product> products = InDepartment(db, ShopProducts(db, request), request.DepartmentId, false);
+                List<long> groupIds = db.CustomerGroupMembers.Where(m => m.CustomerId == request.CustomerId).Select(m => m.CustomerGroupId).ToList();
+                IQueryable<CustomerGroupDepartment> departmentLinks = db.CustomerGroupDepartments.Where(l => l.DepartmentId == request.DepartmentId);
+                if (departmentLinks.Any() && !departmentLinks.Any(l => groupIds.Contains(l.CustomerGroupId)))
+                {
+                    throw FaultsAssembler.MakeProductsFaultException(ProductsFault.FaultDetail.DepartmentNotFound);
+                }
+
+                return products.Where(p => p.Active
+                    && (!db.CustomerGroupProducts.Any(l => l.ProductId == p.Id) || db.CustomerGroupProducts.Any(l => l.ProductId == p.Id && groupIds.Contains(l.CustomerGroupId))));
+            });
+        }
+
+        /// <summary>Every product of the department, active or not, for all customers or not.</summary>
+        public ProductsResponse GetProductsByDepartmentAdmin(GetProductsByDepartmentRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => InDepartment(db, ShopProducts(db, request), request.DepartmentId, false));
+        }
+
+        public ProductsResponse GetProductsByManufacturer(GetProductsByManufacturerRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => ShopProducts(db, request).Where(p => p.ManufacturerId == request.ManufacturerId));
+        }
+
+        /// <summary>The manufacturer's products by model number.</summary>
+        public ProductsResponse GetProductsModelNo(GetProductsByManufacturerRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => ShopProducts(db, request).Where(p => p.ManufacturerId == request.ManufacturerId), items => items.OrderBy(i => i.Product.ModelNumber));
+        }
+
+        /// <summary>The products of the department that are featured there.</summary>
+        public ProductsResponse GetProductsDepartmentFeatured(GetProductsDepartmentFeaturedRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => InDepartment(db, ShopProducts(db, request), request.DepartmentId, false).Where(p => p.FeaturedDepartment));
+        }
+
+        /// <summary>The products featured on the shop's home page.</summary>
+        public ProductsResponse GetProductsHomeFeatured(GetProductsHomeFeaturedRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => ShopProducts(db, request).Where(p => p.FeaturedHome));
+        }
+
+        /// <summary>The products added within the request's number of days.</summary>
+        public ProductsResponse GetProductsNew(GetProductsNewRequest request)
+        {
+            return Listing<ProductsResponse>(request, db =>
+            {
+                DateTime since = DateTime.UtcNow.AddDays(-request.Days);
+                return ShopProducts(db, request).Where(p => p.DateAdded >= since);
+            });
+        }
+
+        /// <summary>The products bought on the shop's orders placed in the date range, most bought first.</summary>
+        public ProductsResponse GetProductsPurchasedInDateRange(GetProductsPurchasedInDateRangeRequest request)
+        {
+            return Bought(request, db => db.LineItems.Where(l => db.Orders.Any(o => o.Id == l.OrderId && o.ShopId == request.ShopId && o.CreatedDate >= request.StartDate && o.CreatedDate <= request.EndDate)));
+        }
+
+        /// <summary>The products shown beside the product.</summary>
+        public ProductsResponse GetRelatedProducts(GetRelatedProductsRequest request)
+        {
+            return Listing<ProductsResponse>(request, db =>
+            {
+                long id = FindProduct(db, request.ProductId).Id;
+                return db.Products.Where(p => db.ProductRelations.Any(r => r.ProductId == id && r.RelatedProductId == p.Id));
+            });
+        }
+
+        /// <summary>The other products of the product's group; none where it is in no group.</summary>
+        public ProductsResponse GetProductsGroupByProductId(GetProductsGroupByProductIdRequest request)
+        {
+            return Listing<ProductsResponse>(request, db =>
+            {
+                long id = FindProduct(db, request.ProductId).Id;
+                IQueryable<long> groupIds = db.ProductGroupMembers.Where(m => m.ProductId == id).Select(m => m.GroupId);
+                return db.Products.Where(p => p.Id != id && db.ProductGroupMembers.Any(m => m.ProductId == p.Id && groupIds.Contains(m.GroupId)));
+            });
+        }
+
+        /// <summary>The other products on the orders that bought the product, most bought there first.</summary>
+        public ProductsResponse GetProductsAlsoBought(GetProductsAlsoBoughtRequest request)
+        {
+            return Bought(request, db =>
+            {
+                long id = FindProduct(db, request.ProductId).Id;
+                IQueryable<long> variationIds = db.ProductVariations.Where(v => v.ProductId == id).Select(v => v.Id);
+                IQueryable<long?> orderIds = db.LineItems.Where(l => l.OrderId != null && variationIds.Contains(l.ProductVariationId)).Select(l => l.OrderId);
+                return db.LineItems.Where(l => orderIds.Contains(l.OrderId) && !variationIds.Contains(l.ProductVariationId));
+            });
+        }
+
+        /// <summary>The products bought on the shop's orders, most bought first.</summary>
+        public ProductsResponse GetProductsTopSelling(GetProductsTopSellingRequest request)
+        {
+            return Bought(request, db => db.LineItems.Where(l => db.Orders.Any(o => o.Id == l.OrderId && o.ShopId == request.ShopId)));
+        }
+
+        /// <summary>
+        /// The products with a discount price now, or that a running promotion of the shop applies to (through the
+        /// product, one of its variations, its manufacturer or one of its departments).
+        /// </summary>
+        public ProductsResponse GetProductsOnSale(GetProductsOnSaleRequest request)
+        {
+            return Listing<ProductsResponse>(request, db =>
+            {
+                DateTime now = DateTime.Now;
+                IQueryable<PromotionTarget> targets = db.PromotionTargets.Where(t => db.Promotions.Any(
+                    pr => pr.Id == t.PromotionId && pr.ShopId == request.ShopId && pr.Active && pr.StartDate <= now && now <= pr.EndDate));
+                return ShopProducts(db, request).Where(p =>
+                    db.DiscountPrices.Any(d => d.StartDate <= now && now <= d.EndDate && db.ProductVariations.Any(v => v.Id == d.ProductVariationId && v.ProductId == p.Id))
+                    || targets.Any(t => (t.TargetType == PromotionTargetType.Product && t.TargetId == p.Id)
+                        || (t.TargetType == PromotionTargetType.Manufacturer && t.TargetId == p.ManufacturerId)
+                        || (t.TargetType == PromotionTargetType.ProductVariation && db.ProductVariations.Any(v => v.Id == t.TargetId && v.ProductId == p.Id))
+                        || (t.TargetType == PromotionTargetType.Department && db.ProductDepartments.Any(d => d.DepartmentId == t.TargetId && d.ProductId == p.Id))));
+            });
+        }
+
+        /// <summary>The products of the shop whose model number, or name or description in the locale, holds the term.</summary>
+        public ProductsResponse SearchProducts(SearchProductsRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => Matching(db, request));
+        }
+
+        /// <summary>As SearchProducts, of the active products only.</summary>
+        public ProductsResponse SearchActiveProducts(SearchActiveProductsRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => Matching(db, request).Where(p => p.Active));
+        }
+
+        /// <summary>As SearchProducts, in the department only.</summary>
+        public ProductsResponse SearchProductsByDepartment(SearchProductsByDepartmentRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => InDepartment(db, Matching(db, request), request.DepartmentId, false));
+        }
+
+        /// <summary>As SearchProducts, of the manufacturer only.</summary>
+        public ProductsResponse SearchProductsByManufacturer(SearchProductsByManufacturerRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => Matching(db, request).Where(p => p.ManufacturerId == request.ManufacturerId));
+        }
+
+        /// <summary>As SearchProducts, of the manufacturer in the department only.</summary>
+        public ProductsResponse SearchProductsByDepartmentAndManufacturer(SearchProductsByDepartmentAndManufacturerRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => InDepartment(db, Matching(db, request).Where(p => p.ManufacturerId == request.ManufacturerId), request.DepartmentId, false));
+        }
+
+        /// <summary>As SearchActiveProducts.</summary>
+        public GetActiveProductsBySearchResponse GetActiveProductsBySearch(GetActiveProductsBySearchRequest request)
+        {
+            return Listing<GetActiveProductsBySearchResponse>(request, db => Matching(db, request).Where(p => p.Active));
+        }
+
+        /// <summary>The first products of the shop (PageSize of them) whose name in the locale begins with the term.</summary>
+        public GetPredictiveSearchResultsResponse GetPredictiveSearchResults(GetPredictiveSearchResultsRequest request)
+        {
+            return Listing<GetPredictiveSearchResultsResponse>(request, db =>
+            {
+                string term = request.Term.ToLower();
+                return ShopProducts(db, request).Where(p => db.ProductTranslations.Any(t => t.ProductId == p.Id && t.LocaleId == request.LocaleId && t.Name.ToLower().StartsWith(term)));
+            });
+        }
+
+        /// <summary>The products of the shop whose product type has the name.</summary>
+        public GetProductsByTypeNameResponse GetProductsByTypeName(GetProductsByTypeNameRequest request)
+        {
+            return Listing<GetProductsByTypeNameResponse>(request, db => ShopProducts(db, request).Where(p => db.ProductTypes.Any(t => t.Id == p.ProductTypeId && t.Name == request.TypeName)));
+        }
+
+        /// <summary>The active ones of the products given.</summary>
+        public ProductsResponse GetActiveProductsByIds(GetActiveProductsByIdsRequest request)
+        {
+            return Listing<ProductsResponse>(request, db => db.Products.Where(p => p.Active && request.ProductIds.Contains(p.Id)));
+        }
+
+        /// <summary>The products given side by side: the attributes of their product types and their values for them.</summary>
+        public GetProductsComparisonResponse GetProductsComparison(GetProductsComparisonRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<GetProductsComparisonRequest>(request, "GetProductsComparisonRequest");
+            using (AcsContext db = new AcsContext())
+            {
+                IQueryable<Product> products = db.Products.Where(p => request.ProductIds.Contains(p.Id));
+                GetProductsComparisonResponse response = Page<GetProductsComparisonResponse>(db, products, request);
+                response.Attributes = db.ProductTypeAttributes.Where(a => products.Any(p => p.ProductTypeId == a.ProductTypeId)).OrderBy(a => a.ProductTypeId).ThenBy(a => a.SortOrder).ToList();
+                response.Values = db.ProductTypingValues.Where(v => request.ProductIds.Contains(v.ProductId)).OrderBy(v => v.ProductId).ThenBy(v => v.ProductTypeAttributeId).ToList();
+                return response;
             }
         }
 
@@ -588,6 +796,99 @@ namespace Telravex.Acs.Services
         private static List<ProductDigitalDownload> DigitalDownloadsOf(AcsContext db, long productId)
         {
             return db.ProductDigitalDownloads.Where(d => d.ProductId == productId).OrderBy(d => d.Id).ToList();
+        }
+
+        /// <summary>Validates the request, then answers the page it asks for of the products that the query gives.</summary>
+        private static T Listing<T>(ProductsPageRequest request, Func<AcsContext, IQueryable<Product>> query, Func<IQueryable<ProductListItem>, IOrderedQueryable<ProductListItem>> order = null)
+            where T : ProductsResponse, new()
+        {
+            ValidationErrorsExtensions.ValidateRequest<ProductsPageRequest>(request, request?.GetType().Name);
+            using (AcsContext db = new AcsContext())
+            {
+                return Page<T>(db, query(db), request, order);
+            }
+        }
+
+        /// <summary>Validates the request, then answers the page it asks for of the products on the lines, most bought there first.</summary>
+        private static ProductsResponse Bought(ProductsPageRequest request, Func<AcsContext, IQueryable<LineItem>> linesOf)
+        {
+            ValidationErrorsExtensions.ValidateRequest<ProductsPageRequest>(request, request?.GetType().Name);
+            using (AcsContext db = new AcsContext())
+            {
+                IQueryable<LineItem> lines = linesOf(db);
+                IQueryable<Product> products = db.Products.Where(p => lines.Any(l => db.ProductVariations.Any(v => v.Id == l.ProductVariationId && v.ProductId == p.Id)));
+                return Page<ProductsResponse>(db, products, request, items => items.OrderByDescending(
+                    i => lines.Where(l => db.ProductVariations.Any(v => v.Id == l.ProductVariationId && v.ProductId == i.Product.Id)).Sum(l => l.Quantity)));
+            }
+        }
+
+        /// <summary>
+        /// The page the request asks for (all where PageSize is 0) of the products, by name unless ordered otherwise, each
+        /// with its name in the request's locale and, where the request gives a currency, its lowest price in it.
+        /// </summary>
+        private static T Page<T>(AcsContext db, IQueryable<Product> products, ProductsPageRequest request, Func<IQueryable<ProductListItem>, IOrderedQueryable<ProductListItem>> order = null)
+            where T : ProductsResponse, new()
+        {
+            FindLocale(db, request.LocaleId);
+            long localeId = request.LocaleId;
+            IQueryable<ProductListItem> items = products.Select(p => new ProductListItem
+            {
+                Product = p,
+                Name = db.ProductTranslations.Where(t => t.ProductId == p.Id && t.LocaleId == localeId).Select(t => t.Name).FirstOrDefault()
+            });
+            IQueryable<ProductListItem> page = (order == null ? items.OrderBy(i => i.Name) : order(items)).ThenBy(i => i.Product.Id);
+            if (request.PageSize > 0)
+            {
+                page = page.Skip(request.PageIndex * request.PageSize).Take(request.PageSize);
+            }
+
+            T response = new T { Products = page.ToList(), TotalCount = items.Count() };
+            if (!string.IsNullOrEmpty(request.CurrencyCode))
+            {
+                long currencyId = DiscountService.FindCurrencyId(db, request.CurrencyCode, request.GetType().Name);
+                List<long> ids = response.Products.Select(i => i.Product.Id).ToList();
+                ILookup<long, decimal> prices = (from price in db.ProductPrices
+                                                 join v in db.ProductVariations on price.ProductVariationId equals v.Id
+                                                 where price.CurrencyId == currencyId && v.Active && ids.Contains(v.ProductId)
+                                                 select new { v.ProductId, price.Price }).ToLookup(x => x.ProductId, x => x.Price);
+                foreach (ProductListItem item in response.Products)
+                {
+                    item.Price = prices[item.Product.Id].Select(p => (decimal?)p).Min();
+                }
+            }
+
+            return response;
+        }
+
+        private static IQueryable<Product> ShopProducts(AcsContext db, ShopProductsRequest request)
+        {
+            return db.Products.Where(p => p.ShopId == request.ShopId);
+        }
+
+        /// <summary>The products in the department (and in those below it where withBelow); DepartmentNotFound where it is not there.</summary>
+        private static IQueryable<Product> InDepartment(AcsContext db, IQueryable<Product> products, long departmentId, bool withBelow)
+        {
+            if (!db.Departments.Any(d => d.Id == departmentId))
+            {
+                throw FaultsAssembler.MakeProductsFaultException(ProductsFault.FaultDetail.DepartmentNotFound);
+            }
+
+            List<long> ids = new List<long> { departmentId };
+            for (int i = 0; withBelow && i < ids.Count; i++)
+            {
+                long parentId = ids[i];
+                ids.AddRange(db.Departments.Where(d => d.ParentId == parentId).Select(d => d.Id).ToList());
+            }
+
+            return products.Where(p => db.ProductDepartments.Any(pd => pd.ProductId == p.Id && ids.Contains(pd.DepartmentId)));
+        }
+
+        /// <summary>The products of the request's shop whose model number, or name or description in its locale, holds the term in any case.</summary>
+        private static IQueryable<Product> Matching(AcsContext db, ProductSearchRequest request)
+        {
+            string term = request.Term.ToLower();
+            return ShopProducts(db, request).Where(p => p.ModelNumber.ToLower().Contains(term) || db.ProductTranslations.Any(
+                t => t.ProductId == p.Id && t.LocaleId == request.LocaleId && (t.Name.ToLower().Contains(term) || t.Description.ToLower().Contains(term))));
         }
     }
 }
