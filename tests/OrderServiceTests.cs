@@ -5,6 +5,7 @@ namespace Telravex.Acs.Services.Tests
     using System.Linq;
     using System.Net;
     using System.ServiceModel;
+    using Billing;
     using netDumbster.smtp;
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Messages.Orders;
@@ -98,20 +99,40 @@ namespace Telravex.Acs.Services.Tests
         public void TheCustomerAndTheWarehouseAreMailed()
         {
             long orderId = Place(Cart(ann)).Order.Id;
-            using (SimpleSmtpServer smtp = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build())
+            using (SimpleSmtpServer smtp = Smtp())
             {
-                string[] settings = { "SmtpAddress", "localhost", "SmtpPort", smtp.Configuration.Port.ToString(), "MailFrom", "s@n.test", "WarehouseEmail", "w@n.test" };
-                for (int i = 0; i < settings.Length; i += 2)
-                {
-                    Insert(new ShopConfiguration { ShopId = shopId, Key = settings[i], Value = settings[i + 1] });
-                }
-
                 Assert.True(orders.SendOrderEmail(new SendOrderEmailRequest { OrderId = orderId }).Sent);
                 Assert.True(orders.EmailWarehouseAboutOrder(new EmailWarehouseAboutOrderRequest { OrderId = orderId }).Sent);
                 SmtpMessage[] mails = smtp.ReceivedEmail.OrderBy(m => m.ToAddresses.Single().Address).ToArray();
                 Assert.Equal(new[] { "ann@n.test", "w@n.test" }, mails.Select(m => m.ToAddresses.Single().Address));
                 Assert.Contains("2 x W-1 at 10.00\nSub-total: 20.00", Body(mails[0]));
                 Assert.Contains("Ship by Post to:\nAnn", Body(mails[1]));
+            }
+        }
+
+        [Fact]
+        public void ProcessOrderCompletesOrRejectsTheOrderAndMails()
+        {
+            Insert(new PaymentGateway { ShopId = shopId, Url = "https://pay.test" });
+            long itemId = Insert(new GiftRegistryItem { RequestedQuantity = 3 }).Id;
+            long rejected = Place(Cart(ann)).Order.Id;
+            long approved = Place(Cart(ann, itemId)).Order.Id;
+            using (SimpleSmtpServer smtp = Smtp())
+            {
+                orders.ProcessOrder(new ProcessOrderRequest { OrderId = rejected });
+                CardProcessor.ApproveCharges = true;
+                try
+                {
+                    orders.ProcessOrder(new ProcessOrderRequest { OrderId = approved });
+                }
+                finally
+                {
+                    CardProcessor.ApproveCharges = false;
+                }
+
+                Assert.Equal(new[] { 3L, 2L, 3L, 2L, 2L }, Read(c => c.Orders.OrderBy(o => o.Id).Select(o => o.OrderStatusId).AsEnumerable().Concat(c.Payments.OrderBy(p => p.Id).Select(p => p.PaymentStatusId)).Append(c.GiftRegistryItems.Single().PurchasedQuantity).ToArray()));
+                Assert.Equal(new[] { "Order " + approved + " to ship", "Problem with your order " + rejected, "Your order " + approved + " is approved" }, smtp.ReceivedEmail.Select(m => m.Subject).Order());
+                Assert.Contains("was declined: Declined by https://pay.test", Body(smtp.ReceivedEmail.Single(m => m.Subject.StartsWith("Problem"))));
             }
         }
 
@@ -133,11 +154,23 @@ namespace Telravex.Acs.Services.Tests
             Assert.Equal(detail, Assert.Throws<FaultException<OrdersFault>>(call).Detail.Error);
         }
 
-        private long Cart(long customerId)
+        private long Cart(long customerId, long? giftRegistryItemId = null)
         {
             long cartId = Insert(new ShoppingCart { ShopId = shopId, CustomerId = customerId }).Id;
-            Insert(new LineItem { ShoppingCartId = cartId, ProductVariationId = widget, Quantity = 2 });
+            Insert(new LineItem { ShoppingCartId = cartId, ProductVariationId = widget, Quantity = 2, GiftRegistryItemId = giftRegistryItemId });
             return cartId;
+        }
+
+        private SimpleSmtpServer Smtp()
+        {
+            SimpleSmtpServer smtp = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build();
+            string[] settings = { "SmtpAddress", "localhost", "SmtpPort", smtp.Configuration.Port.ToString(), "MailFrom", "s@n.test", "WarehouseEmail", "w@n.test" };
+            for (int i = 0; i < settings.Length; i += 2)
+            {
+                Insert(new ShopConfiguration { ShopId = shopId, Key = settings[i], Value = settings[i + 1] });
+            }
+
+            return smtp;
         }
 
         private CreateOrderResponse Place(long cartId)

@@ -26,6 +26,9 @@ namespace Telravex.Acs.Dal
         public string GiftCardPin { get; set; }
 
         public string TransactionId { get; set; }
+
+        /// <summary>Why the payment was declined.</summary>
+        public string Message { get; set; }
     }
 
     /// <summary>A status of payments, seeded by name: Pending, Completed, Failed.</summary>

@@ -151,11 +151,10 @@ namespace Telravex.Acs.Services.Messages.Orders
         public decimal Total { get; set; }
     }
 
+    /// <summary>Processes the order with its Pending payments.</summary>
     public class ProcessOrderRequest
     {
         public long OrderId { get; set; }
-
-        public List<Payment> Payments { get; set; }
     }
 
     public class SendOrderEmailRequest

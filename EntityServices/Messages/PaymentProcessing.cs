@@ -1,14 +1,12 @@
 namespace Telravex.Acs.Services.Messages.PaymentProcessing
 {
-    /// <summary>Sends a stored payment to a payment gateway.</summary>
+    /// <summary>Sends a stored payment to its payment gateway, or takes it from its gift card.</summary>
     public class ProcessPaymentRequest
     {
         public long PaymentId { get; set; }
-
-        public long PaymentGatewayId { get; set; }
     }
 
-    /// <summary>Whether the gateway approved the payment, its transaction id and its message.</summary>
+    /// <summary>Whether the payment was approved, its transaction id and why it was declined.</summary>
     public class ProcessPaymentResponse
     {
         public bool Approved { get; set; }

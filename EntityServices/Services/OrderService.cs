@@ -8,17 +8,17 @@ namespace Telravex.Acs.Services
     using Telravex.Acs.Dal;
     using Telravex.Acs.Services.Faults;
     using Telravex.Acs.Services.Messages.Contacts;
+    using Telravex.Acs.Services.Messages.OrderProcessing;
     using Telravex.Acs.Services.Messages.Orders;
     using Telravex.Acs.Services.Messages.RecurringProfiles;
     using Telravex.Acs.Services.Messages.ShippingMethodPrices;
     using Telravex.Acs.Services.Messages.ShoppingCarts;
 
     /// <summary>
-    /// The orders of each shop: made from priced carts, read, searched, their statuses and contacts changed, and
-    /// mailed to the customer and the warehouse. ProcessOrder comes with the payments; until then the class does
-    /// not declare IOrderService.
+    /// The orders of each shop: made from priced carts, processed with their payments, read, searched, their statuses
+    /// and contacts changed, and mailed to the customer and the warehouse.
     /// </summary>
-    public class OrderService
+    public class OrderService : IOrderService
     {
         /// <summary>
         /// Makes a New order of the cart's priced lines, the shipping price, the promotion savings and the tax of the
@@ -231,6 +231,20 @@ namespace Telravex.Acs.Services
                 db.SaveChanges();
                 return new UpdateLineItemStatusResponse { LineItem = line };
             }
+        }
+
+        /// <summary>Runs the order-processing workflow on the order's Pending payments: the order ends Complete or Rejected.</summary>
+        public void ProcessOrder(ProcessOrderRequest request)
+        {
+            ValidationErrorsExtensions.ValidateRequest<ProcessOrderRequest>(request, "ProcessOrderRequest");
+            List<Payment> payments;
+            using (AcsContext db = new AcsContext())
+            {
+                long pendingId = PaymentProcessingService.PaymentStatusId(db, "Pending");
+                payments = db.Payments.Where(p => p.OrderId == request.OrderId && p.PaymentStatusId == pendingId).OrderBy(p => p.Id).ToList();
+            }
+
+            new OrderProcessingService().Submit(new SubmitOrderRequest { OrderId = request.OrderId, Payments = payments });
         }
 
         /// <summary>The shop's tax rate (percent) of the order's shipping region, 0 where it has none, and the tax it makes on the order.</summary>

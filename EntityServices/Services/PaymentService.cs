@@ -15,15 +15,21 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<GetValidGiftCardByPinForCurrencyRequest>(request, "GetValidGiftCardByPinForCurrencyRequest");
             using (AcsContext db = new AcsContext())
             {
-                DateTime now = DateTime.Now;
-                GiftCard card = db.GiftCards.FirstOrDefault(g => g.Pin == request.Pin && g.CurrencyCode == request.CurrencyCode && g.Active && g.ExpiryDate > now && g.Balance > 0);
-                if (card == null)
-                {
-                    throw FaultsAssembler.MakePaymentsFaultException(PaymentsFault.FaultDetail.GiftCardNotFound);
-                }
-
-                return new GetValidGiftCardByPinForCurrencyResponse { GiftCard = card };
+                return new GetValidGiftCardByPinForCurrencyResponse { GiftCard = FindValidGiftCard(db, request.Pin, request.CurrencyCode) };
             }
+        }
+
+        /// <summary>The valid gift card of the PIN in the currency; GiftCardNotFound where there is none.</summary>
+        internal static GiftCard FindValidGiftCard(AcsContext db, string pin, string currencyCode)
+        {
+            DateTime now = DateTime.Now;
+            GiftCard card = db.GiftCards.FirstOrDefault(g => g.Pin == pin && g.CurrencyCode == currencyCode && g.Active && g.ExpiryDate > now && g.Balance > 0);
+            if (card == null)
+            {
+                throw FaultsAssembler.MakePaymentsFaultException(PaymentsFault.FaultDetail.GiftCardNotFound);
+            }
+
+            return card;
         }
     }
 }

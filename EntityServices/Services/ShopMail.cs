@@ -25,12 +25,29 @@ namespace Telravex.Acs.Services
         /// <summary>Sends one plain-text mail from the shop's MailFrom address, with credentials where IsAuthenticatedSmtp is "true".</summary>
         public static void Send(AcsContext db, long shopId, string to, string subject, string body)
         {
-            using (SmtpClient client = new SmtpClient(Setting(db, shopId, "SmtpAddress"), int.Parse(Setting(db, shopId, "SmtpPort"))))
-            using (MailMessage message = new MailMessage(Setting(db, shopId, "MailFrom"), to, subject, body))
+            Send(Setting(db, shopId, "SmtpAddress"), int.Parse(Setting(db, shopId, "SmtpPort")), Credentials(db, shopId), Setting(db, shopId, "MailFrom"), to, null, subject, body);
+        }
+
+        /// <summary>The shop's SmtpUserName and SmtpPassword where its IsAuthenticatedSmtp is "true", else null.</summary>
+        public static NetworkCredential Credentials(AcsContext db, long shopId)
+        {
+            if (db.ShopConfigurations.Any(c => c.ShopId == shopId && c.Key == "IsAuthenticatedSmtp" && c.Value == "true"))
             {
-                if (db.ShopConfigurations.Any(c => c.ShopId == shopId && c.Key == "IsAuthenticatedSmtp" && c.Value == "true"))
+                return new NetworkCredential(Setting(db, shopId, "SmtpUserName"), Setting(db, shopId, "SmtpPassword"));
+            }
+
+            return null;
+        }
+
+        /// <summary>Sends one plain-text mail through the SMTP server, with the credentials and a copy to cc where given.</summary>
+        public static void Send(string host, int port, NetworkCredential credentials, string from, string to, string cc, string subject, string body)
+        {
+            using (SmtpClient client = new SmtpClient(host, port) { Credentials = credentials })
+            using (MailMessage message = new MailMessage(from, to, subject, body))
+            {
+                if (!string.IsNullOrEmpty(cc))
                 {
-                    client.Credentials = new NetworkCredential(Setting(db, shopId, "SmtpUserName"), Setting(db, shopId, "SmtpPassword"));
+                    message.CC.Add(cc);
                 }
 
                 client.Send(message);
