@@ -74,7 +74,7 @@ namespace Telravex.Acs.Services
                     }
                 }
 
-                long pendingId = db.PaymentStatuses.Single(s => s.Name == "Pending").Id;
+                long pendingId = PaymentProcessingService.PaymentStatusId(db, "Pending");
                 foreach (Payment payment in request.Payments)
                 {
                     payment.OrderId = order.Id;
