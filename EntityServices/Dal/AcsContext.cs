@@ -164,6 +164,9 @@ namespace Telravex.Acs.Dal
 
         public DbSet<RecurringProfileProduct> RecurringProfileProducts { get; set; }
 
+        // Recurring orders
+        public DbSet<PaymentProfile> PaymentProfiles { get; set; }
+
         // Payment gateways and gift cards
         public DbSet<PaymentGateway> PaymentGateways { get; set; }
 

@@ -23,14 +23,20 @@ namespace Telravex.Acs.Dal
         public long? ShippingContactId { get; set; }
 
         public bool Active { get; set; }
+
+        /// <summary>How many more orders the item makes: the profile's Occurrences when its first order is placed.</summary>
+        public int TimesLeft { get; set; }
+
+        public bool Cancelled { get; set; }
+
+        /// <summary>The card that the item's orders are charged to; none are made without one.</summary>
+        public long? PaymentProfileId { get; set; }
     }
 
-    /// <summary>The card that a customer's recurring orders are paid with.</summary>
+    /// <summary>The card that a recurring item's orders are charged to.</summary>
     public class PaymentProfile
     {
         public long Id { get; set; }
-
-        public long CustomerId { get; set; }
 
         public string CardHolderName { get; set; }
 

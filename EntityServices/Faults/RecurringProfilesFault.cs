@@ -7,7 +7,9 @@ namespace Telravex.Acs.Services.Messages.RecurringProfiles
         {
             RecurringProfileNotFound,
             DuplicateRecurringProfileName,
-            DurationModifierNotFound
+            DurationModifierNotFound,
+            RecurringItemNotFound,
+            PaymentProfileNotFound
         }
 
         public FaultDetail Error { get; set; }

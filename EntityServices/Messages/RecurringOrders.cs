@@ -2,6 +2,7 @@ namespace Telravex.Acs.Services.Messages.RecurringOrders
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using Telravex.Acs.Dal;
 
     public class CancelRecurringEventRequest
@@ -16,7 +17,7 @@ namespace Telravex.Acs.Services.Messages.RecurringOrders
 
     public class GetPaymentProfileRequest
     {
-        public long CustomerId { get; set; }
+        public long RecurringItemId { get; set; }
     }
 
     public class GetPaymentProfileResponse
@@ -71,12 +72,15 @@ namespace Telravex.Acs.Services.Messages.RecurringOrders
         public DateTime ProcessDate { get; set; }
     }
 
+    /// <summary>The card that the recurring item's orders are charged to.</summary>
     public class UpdatePaymentProfileRequest
     {
-        public long CustomerId { get; set; }
+        public long RecurringItemId { get; set; }
 
+        [Required]
         public string CardHolderName { get; set; }
 
+        [Required]
         public string CardNumber { get; set; }
 
         public DateTime ExpiryDate { get; set; }
@@ -93,6 +97,7 @@ namespace Telravex.Acs.Services.Messages.RecurringOrders
 
         public long RecurringProfileId { get; set; }
 
+        [Range(1, int.MaxValue)]
         public int Quantity { get; set; }
 
         public DateTime NextDate { get; set; }

@@ -36,25 +36,18 @@ namespace Telravex.Acs.Services
                     throw FaultsAssembler.MakeOrdersFaultException(OrdersFault.FaultDetail.ShoppingCartEmpty);
                 }
 
-                Order order = new Order
+                Order order = AddOrder(db, new Order
                 {
                     ShopId = request.ShopId,
                     CustomerId = cart.ShoppingCart.CustomerId,
-                    OrderStatusId = db.OrderStatuses.Single(s => s.Name == "New").Id,
                     CurrencyCode = request.CurrencyCode,
                     Email = FindContact(request.BillingContactId).Email,
                     BillingContactId = request.BillingContactId,
                     ShippingContactId = FindContact(request.ShippingContactId).Id,
                     ShippingMethodId = request.ShippingMethodId,
                     SubTotal = cart.SubTotal,
-                    Savings = cart.SubTotal - cart.Total,
-                    ShippingTotal = new ShippingMethodPriceService().ReadByShippingMethodAndCurrency(new GetShippingMethodPriceByCurrencyRequest { ShippingMethodId = request.ShippingMethodId, CurrencyCode = request.CurrencyCode }).ShippingMethodPrice.Price,
-                    CreatedDate = DateTime.Now
-                };
-                order.Tax = Tax(order, TaxRateOf(db, order));
-                order.Total = order.SubTotal - order.Savings + order.ShippingTotal + order.Tax;
-                db.Orders.Add(order);
-                db.SaveChanges();
+                    Savings = cart.SubTotal - cart.Total
+                });
 
                 long lineStatusId = db.LineItemStatuses.Single(s => s.Name == "New").Id;
                 foreach (Dto.ShoppingCarts.LineItem priced in cart.LineItems)
@@ -71,6 +64,7 @@ namespace Telravex.Acs.Services
                         item.CustomerId = order.CustomerId ?? 0;
                         item.ShippingContactId = order.ShippingContactId;
                         item.NextDate = NextDate(db, item.RecurringProfileId, order.CreatedDate);
+                        item.TimesLeft = db.RecurringProfiles.Find(item.RecurringProfileId).Occurrences;
                     }
                 }
 
@@ -280,6 +274,19 @@ namespace Telravex.Acs.Services
             return (ShopMail.Setting(db, order.ShopId, "WarehouseEmail"), "Order " + order.Id + " to ship", body);
         }
 
+        /// <summary>Adds the order (saved) as New, made now, with the price of its shipping method in its currency, the tax of its shipping region and its total.</summary>
+        internal static Order AddOrder(AcsContext db, Order order)
+        {
+            order.OrderStatusId = db.OrderStatuses.Single(s => s.Name == "New").Id;
+            order.ShippingTotal = new ShippingMethodPriceService().ReadByShippingMethodAndCurrency(new GetShippingMethodPriceByCurrencyRequest { ShippingMethodId = order.ShippingMethodId, CurrencyCode = order.CurrencyCode }).ShippingMethodPrice.Price;
+            order.CreatedDate = DateTime.Now;
+            order.Tax = Tax(order, TaxRateOf(db, order));
+            order.Total = order.SubTotal - order.Savings + order.ShippingTotal + order.Tax;
+            db.Orders.Add(order);
+            db.SaveChanges();
+            return order;
+        }
+
         /// <summary>The date a recurring item on the profile falls due again after the date given.</summary>
         internal static DateTime NextDate(AcsContext db, long recurringProfileId, DateTime from)
         {
@@ -366,7 +373,7 @@ namespace Telravex.Acs.Services
             return db.LineItems.Where(l => l.OrderId == orderId).OrderBy(l => l.Id).ToList();
         }
 
-        private static Contact FindContact(long id)
+        internal static Contact FindContact(long id)
         {
             return new ContactService().GetContact(new GetContactRequest { Id = id }).Contact;
         }

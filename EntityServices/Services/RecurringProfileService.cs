@@ -194,7 +194,7 @@ namespace Telravex.Acs.Services
             return db.RecurringProfileProducts.Where(l => l.ProductId == productId).Select(l => l.RecurringProfileId).ToList();
         }
 
-        private static RecurringProfile FindProfile(AcsContext db, long id)
+        internal static RecurringProfile FindProfile(AcsContext db, long id)
         {
             RecurringProfile profile = db.RecurringProfiles.Find(id);
             if (profile == null)
