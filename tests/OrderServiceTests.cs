@@ -99,7 +99,7 @@ namespace Telravex.Acs.Services.Tests
         public void TheCustomerAndTheWarehouseAreMailed()
         {
             long orderId = Place(Cart(ann)).Order.Id;
-            using (SimpleSmtpServer smtp = Smtp())
+            using (SimpleSmtpServer smtp = Smtp(shopId))
             {
                 Assert.True(orders.SendOrderEmail(new SendOrderEmailRequest { OrderId = orderId }).Sent);
                 Assert.True(orders.EmailWarehouseAboutOrder(new EmailWarehouseAboutOrderRequest { OrderId = orderId }).Sent);
@@ -117,7 +117,7 @@ namespace Telravex.Acs.Services.Tests
             long itemId = Insert(new GiftRegistryItem { RequestedQuantity = 3 }).Id;
             long rejected = Place(Cart(ann)).Order.Id;
             long approved = Place(Cart(ann, itemId)).Order.Id;
-            using (SimpleSmtpServer smtp = Smtp())
+            using (SimpleSmtpServer smtp = Smtp(shopId))
             {
                 orders.ProcessOrder(new ProcessOrderRequest { OrderId = rejected });
                 CardProcessor.ApproveCharges = true;
@@ -159,18 +159,6 @@ namespace Telravex.Acs.Services.Tests
             long cartId = Insert(new ShoppingCart { ShopId = shopId, CustomerId = customerId }).Id;
             Insert(new LineItem { ShoppingCartId = cartId, ProductVariationId = widget, Quantity = 2, GiftRegistryItemId = giftRegistryItemId });
             return cartId;
-        }
-
-        private SimpleSmtpServer Smtp()
-        {
-            SimpleSmtpServer smtp = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build();
-            string[] settings = { "SmtpAddress", "localhost", "SmtpPort", smtp.Configuration.Port.ToString(), "MailFrom", "s@n.test", "WarehouseEmail", "w@n.test" };
-            for (int i = 0; i < settings.Length; i += 2)
-            {
-                Insert(new ShopConfiguration { ShopId = shopId, Key = settings[i], Value = settings[i + 1] });
-            }
-
-            return smtp;
         }
 
         private CreateOrderResponse Place(long cartId)

@@ -75,7 +75,7 @@ namespace Telravex.Acs.Services.Tests
         public void DueItemsArePlacedProcessedAndMovedOn()
         {
             DateTime due = first.CreatedDate.AddMonths(1);
-            using (SimpleSmtpServer smtp = Smtp())
+            using (SimpleSmtpServer smtp = Smtp(shopId))
             {
                 CardProcessor.ApproveCharges = true;
                 try
@@ -115,18 +115,6 @@ namespace Telravex.Acs.Services.Tests
         private void Process(DateTime date)
         {
             service.ProcessRecurringOrders(new ProcessRecurringOrdersRequest { ProcessDate = date });
-        }
-
-        private SimpleSmtpServer Smtp()
-        {
-            SimpleSmtpServer smtp = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build();
-            string[] settings = { "SmtpAddress", "localhost", "SmtpPort", smtp.Configuration.Port.ToString(), "MailFrom", "s@n.test", "WarehouseEmail", "w@n.test" };
-            for (int i = 0; i < settings.Length; i += 2)
-            {
-                Insert(new ShopConfiguration { ShopId = shopId, Key = settings[i], Value = settings[i + 1] });
-            }
-
-            return smtp;
         }
     }
 }

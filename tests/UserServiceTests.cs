@@ -52,15 +52,8 @@ namespace Telravex.Acs.Services.Tests
             Assert.Equal(UsersFault.FaultDetail.InvalidAnswer, Fault(() => Reset("Max")));
             Assert.Equal(UsersFault.FaultDetail.UserNotFound, Fault(() => users.GetSecretQuestionByUserName(new GetSecretQuestionByUserNameRequest { UserName = "nobody" })));
 
-            using (SimpleSmtpServer smtp = Configuration.Configure().WithAddress(IPAddress.Loopback).WithRandomPort().Build())
+            using (SimpleSmtpServer smtp = Smtp(shop.Id, "PasswordResetMailSubject", "New password", "PasswordResetMailBody", "Yours: " + UserService_Accessor.TOKEN_NEW_PASSWORD))
             {
-                string[] settings = { "SmtpAddress", "localhost", "SmtpPort", smtp.Configuration.Port.ToString(), "MailFrom", "shop@n.test",
-                    "PasswordResetMailSubject", "New password", "PasswordResetMailBody", "Yours: " + UserService_Accessor.TOKEN_NEW_PASSWORD };
-                for (int i = 0; i < settings.Length; i += 2)
-                {
-                    Insert(new ShopConfiguration { ShopId = shop.Id, Key = settings[i], Value = settings[i + 1] });
-                }
-
                 string password = Reset("Rex");
                 SmtpMessage mail = Assert.Single(smtp.ReceivedEmail);
                 Assert.Equal("ann@n.test", mail.ToAddresses.Single().Address);
