@@ -15,11 +15,7 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<CreateAffiliateRequest>(request, "CreateAffiliateRequest");
             using (AcsContext db = new AcsContext())
             {
-                if (!db.Shops.Any(s => s.Id == request.ShopId))
-                {
-                    throw FaultsAssembler.MakeValidationFaultException("CreateAffiliateRequest", "Shop not found.");
-                }
-
+                DiscountService.CheckShop(db, request.ShopId, "CreateAffiliateRequest");
                 CheckCodeIsFree(db, request.ShopId, request.Code, 0);
                 Affiliate affiliate = new Affiliate
                 {

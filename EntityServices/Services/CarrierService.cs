@@ -14,11 +14,7 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<CreateCarrierRequest>(request, "CreateCarrierRequest");
             using (AcsContext db = new AcsContext())
             {
-                if (!db.Shops.Any(s => s.Id == request.ShopId))
-                {
-                    throw FaultsAssembler.MakeValidationFaultException("CreateCarrierRequest", "Shop " + request.ShopId + " not found.");
-                }
-
+                DiscountService.CheckShop(db, request.ShopId, "CreateCarrierRequest");
                 Carrier carrier = new Carrier { ShopId = request.ShopId };
                 return new CreateCarrierResponse { Carrier = Save(db, carrier, request.Name, request.TrackingUrl, request.Active) };
             }

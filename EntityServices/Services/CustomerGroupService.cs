@@ -18,7 +18,7 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<CreateCustomerGroupRequest>(request, "CreateCustomerGroupRequest");
             using (AcsContext db = new AcsContext())
             {
-                CustomerService.CheckShop(db, request.ShopId);
+                DiscountService.CheckShop(db, request.ShopId, "CreateCustomerGroupRequest");
                 CustomerGroup group = new CustomerGroup { ShopId = request.ShopId, Name = request.Name };
                 db.CustomerGroups.Add(group);
                 db.SaveChanges();

@@ -15,7 +15,7 @@ namespace Telravex.Acs.Services
             ValidationErrorsExtensions.ValidateRequest<CreateCustomerRequest>(request, "CreateCustomerRequest");
             using (AcsContext db = new AcsContext())
             {
-                CheckShop(db, request.ShopId);
+                DiscountService.CheckShop(db, request.ShopId, "CreateCustomerRequest");
                 Customer customer = new Customer { ShopId = request.ShopId };
                 Fill(db, customer, request);
                 db.Customers.Add(customer);
@@ -146,14 +146,6 @@ namespace Telravex.Acs.Services
             }
 
             return customer;
-        }
-
-        internal static void CheckShop(AcsContext db, long shopId)
-        {
-            if (!db.Shops.Any(s => s.Id == shopId))
-            {
-                throw FaultsAssembler.MakeValidationFaultException("ShopId", "Shop not found.");
-            }
         }
 
         /// <summary>Copies the terms to the discount (not saved), where their currency exists.</summary>
