@@ -89,8 +89,8 @@ namespace Telravex.Acs.Services
             // including null, is passed unchanged.
             paramValues[0] =((request as BaseShadow) != null ? ((BaseShadow)(object)request).Target : request);
             paramValues[1] = typeName;
-            // The generic argument for the real method is typeof(T) as given by the caller.
-            Type[] generics = new Type[1]{typeof(T)};
+            // The generic argument is mapped the same way, so it names the type the real method gets.
+            Type[] generics = new Type[1]{GetTargetType(typeof(T))};
             m_privateType.InvokeStatic("ValidateRequest", paramTypes, paramValues, generics);
         }
     }
