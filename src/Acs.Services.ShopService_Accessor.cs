@@ -30,8 +30,8 @@ namespace Telravex.Acs.Services
         /// resolve against that object, so passing an unrelated object fails only on the first
         /// call.
         /// </summary>
-        public ShopService_Accessor(PrivateObject a) : 
-            base(a)
+        public ShopService_Accessor(PrivateObject privateObject) : 
+            base(privateObject)
         {
           }
 
@@ -52,11 +52,11 @@ namespace Telravex.Acs.Services
         /// holds. The object is not copied, so calls through the accessor change that same
         /// instance.
         /// </summary>
-        public static ShopService_Accessor AttachShadow(object a)
+        public static ShopService_Accessor AttachShadow(object target)
         {
              // Passing the cached type lets PrivateObject check the object against the hidden
              // class instead of looking it up again for each wrapper.
-             return new ShopService_Accessor(new PrivateObject(a, m_privateType));
+             return new ShopService_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

@@ -24,16 +24,16 @@ namespace Telravex.Acs.Services {
             }
         }
 
-        public DepartmentService_Accessor(PrivateObject a) :
-            base(a) {
+        public DepartmentService_Accessor(PrivateObject privateObject) :
+            base(privateObject) {
         }
 
         /// <summary>
         /// The wrapped object has to be a DepartmentService instance created elsewhere, since this
         /// accessor creates none.
         /// </summary>
-        static public DepartmentService_Accessor AttachShadow(object a) {
-            return new DepartmentService_Accessor(new PrivateObject(a, m_privateType));
+        static public DepartmentService_Accessor AttachShadow(object target) {
+            return new DepartmentService_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("CreateDepartmentWithId@1")]

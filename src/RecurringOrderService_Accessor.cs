@@ -23,16 +23,16 @@ namespace Telravex.Acs.Services {
             }
         }
 
-        public RecurringOrderService_Accessor(PrivateObject a) :
-            base(a) {
+        public RecurringOrderService_Accessor(PrivateObject privateObject) :
+            base(privateObject) {
         }
 
         /// <summary>
         /// Tests hand in a RecurringOrderService they built, and every call below acts on that
         /// instance and its state.
         /// </summary>
-        static public RecurringOrderService_Accessor AttachShadow(object a) {
-            return new RecurringOrderService_Accessor(new PrivateObject(a, m_privateType));
+        static public RecurringOrderService_Accessor AttachShadow(object target) {
+            return new RecurringOrderService_Accessor(new PrivateObject(target, m_privateType));
         }
 
         /// <summary>

@@ -22,8 +22,8 @@ namespace Telravex.Acs.Services
         #pragma warning restore 169
         
         // Constructor to create shadow with the specified PrivateObject instance.
-        public GiftRegistryService_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a)
-            : base(a)
+        public GiftRegistryService_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject privateObject)
+            : base(privateObject)
         {
         }
         
@@ -39,11 +39,11 @@ namespace Telravex.Acs.Services
         }
 
         // Casts a shadowed object to a GiftRegistryService_Accessor instance.
-        public static GiftRegistryService_Accessor AttachShadow(object a)
+        public static GiftRegistryService_Accessor AttachShadow(object target)
         {
             // The PrivateObject is bound to the cached private type, so an object that is not a
             // GiftRegistryService fails here rather than at the first call.
-            return new GiftRegistryService_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+            return new GiftRegistryService_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(target, m_privateType));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("CreateGiftRegistry@1")]
@@ -52,93 +52,93 @@ namespace Telravex.Acs.Services
             // The Type array picks the overload, by exact parameter type. Keeping it separate from
             // the argument array lets a null request still resolve, since a null value carries no
             // type of its own.
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method CreateGiftRegistry
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.CreateGiftRegistryRequest);
-            b[0] = request;
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.CreateGiftRegistryRequest);
+            args[0] = request;
             // Invoke goes through reflection, so any exception the service throws reaches the
             // caller wrapped in a TargetInvocationException rather than as itself. A test that
             // expects a particular fault has to unwrap InnerException. The cast fails if the
             // private method's return type has drifted from the interface.
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.CreateGiftRegistryResponse)(this.m_privateObject.Invoke("CreateGiftRegistry", a, b)));
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.CreateGiftRegistryResponse)(this.m_privateObject.Invoke("CreateGiftRegistry", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UpdateGiftRegistry@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryResponse UpdateGiftRegistry(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method UpdateGiftRegistry
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryResponse)(this.m_privateObject.Invoke("UpdateGiftRegistry", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryResponse)(this.m_privateObject.Invoke("UpdateGiftRegistry", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetGiftRegistry@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryResponse GetGiftRegistry(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetGiftRegistry
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryResponse)(this.m_privateObject.Invoke("GetGiftRegistry", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryResponse)(this.m_privateObject.Invoke("GetGiftRegistry", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetGiftRegistriesByCustomerId@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdResponse GetGiftRegistriesByCustomerId(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetGiftRegistriesByCustomerId
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdResponse)(this.m_privateObject.Invoke("GetGiftRegistriesByCustomerId", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistriesByCustomerIdResponse)(this.m_privateObject.Invoke("GetGiftRegistriesByCustomerId", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("AddGiftRegistryItem@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemResponse AddGiftRegistryItem(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method AddGiftRegistryItem
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemResponse)(this.m_privateObject.Invoke("AddGiftRegistryItem", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemResponse)(this.m_privateObject.Invoke("AddGiftRegistryItem", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetGiftRegistryItems@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsResponse GetGiftRegistryItems(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetGiftRegistryItems
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsResponse)(this.m_privateObject.Invoke("GetGiftRegistryItems", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemsResponse)(this.m_privateObject.Invoke("GetGiftRegistryItems", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RemoveGiftRegistryItem@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemResponse RemoveGiftRegistryItem(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method RemoveGiftRegistryItem
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemResponse)(this.m_privateObject.Invoke("RemoveGiftRegistryItem", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryItemResponse)(this.m_privateObject.Invoke("RemoveGiftRegistryItem", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("RemoveGiftRegistry@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryResponse RemoveGiftRegistry(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method RemoveGiftRegistry
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryResponse)(this.m_privateObject.Invoke("RemoveGiftRegistry", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.RemoveGiftRegistryResponse)(this.m_privateObject.Invoke("RemoveGiftRegistry", types, args)));
         }
 
         /// <summary>
@@ -149,58 +149,58 @@ namespace Telravex.Acs.Services
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("UpdateGiftRegistryItem@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityResponse UpdateGiftRegistryItem(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method UpdateGiftRegistryItem
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityRequest);
-            b[0] = request;
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityRequest);
+            args[0] = request;
             // The name string and the Type array must together name exactly one method on the
             // service, or Invoke throws a MissingMethodException.
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityResponse)(this.m_privateObject.Invoke("UpdateGiftRegistryItem", a, b)));
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.UpdateGiftRegistryItemRequestedQuantityResponse)(this.m_privateObject.Invoke("UpdateGiftRegistryItem", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SearchGiftRegistries@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesResponse SearchGiftRegistries(Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method SearchGiftRegistries
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesResponse)(this.m_privateObject.Invoke("SearchGiftRegistries", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.SearchGiftRegistriesResponse)(this.m_privateObject.Invoke("SearchGiftRegistries", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("AddGiftRegistryItemNote@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteResponse AddGiftRegistryItemNote(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method AddGiftRegistryItemNote
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteResponse)(this.m_privateObject.Invoke("AddGiftRegistryItemNote", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.AddGiftRegistryItemNoteResponse)(this.m_privateObject.Invoke("AddGiftRegistryItemNote", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetGiftRegistryItemNote@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteResponse GetGiftRegistryItemNote(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetGiftRegistryItemNote
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteResponse)(this.m_privateObject.Invoke("GetGiftRegistryItemNote", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetGiftRegistryItemNoteResponse)(this.m_privateObject.Invoke("GetGiftRegistryItemNote", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetOrdersByGiftRegistryItem@1")]
         public Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemResponse GetOrdersByGiftRegistryItem(Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetOrdersByGiftRegistryItem
-            a[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemResponse)(this.m_privateObject.Invoke("GetOrdersByGiftRegistryItem", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.GiftRegistries.GetOrdersByGiftRegistryItemResponse)(this.m_privateObject.Invoke("GetOrdersByGiftRegistryItem", types, args)));
         }
     }
     
@@ -225,8 +225,8 @@ namespace Telravex.Acs.Services
         #pragma warning restore 169
         
         // Constructor to create shadow with the specified PrivateObject instance.
-        public ProductTypingService_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a)
-            : base(a)
+        public ProductTypingService_Accessor(Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject privateObject)
+            : base(privateObject)
         {
         }
         
@@ -242,33 +242,33 @@ namespace Telravex.Acs.Services
         }
 
         // Casts a shadowed object to a ProductTypingService_Accessor instance.
-        public static ProductTypingService_Accessor AttachShadow(object a)
+        public static ProductTypingService_Accessor AttachShadow(object target)
         {
             // An object of any other type than ProductTypingService is rejected when the
             // PrivateObject is built.
-            return new ProductTypingService_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+            return new ProductTypingService_Accessor(new Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(target, m_privateType));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetProductTypes@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesResponse GetProductTypes(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetProductTypes
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesResponse)(this.m_privateObject.Invoke("GetProductTypes", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.GetProductTypesResponse)(this.m_privateObject.Invoke("GetProductTypes", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetProductType@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeResponse GetProductType(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetProductType
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeResponse)(this.m_privateObject.Invoke("GetProductType", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.GetProductTypeResponse)(this.m_privateObject.Invoke("GetProductType", types, args)));
         }
 
         /// <summary>
@@ -278,47 +278,47 @@ namespace Telravex.Acs.Services
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetTypingInformation@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse GetTypingInformation(Telravex.Acs.Services.Messages.ProductTyping.GetTypingInformationRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method GetTypingInformation
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetTypingInformationRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse)(this.m_privateObject.Invoke("GetTypingInformation", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.GetTypingInformationRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse)(this.m_privateObject.Invoke("GetTypingInformation", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SaveTypingInformation@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse SaveTypingInformation(Telravex.Acs.Services.Messages.ProductTyping.SaveTypingInformationRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method SaveTypingInformation
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.SaveTypingInformationRequest);
-            b[0] = request;
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.SaveTypingInformationRequest);
+            args[0] = request;
             // Changes made through this call persist in whatever store the service instance uses;
             // reflection does not isolate the test from those side effects.
-            return ((Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse)(this.m_privateObject.Invoke("SaveTypingInformation", a, b)));
+            return ((Telravex.Acs.Services.Messages.ProductTyping.TypingInformationResponse)(this.m_privateObject.Invoke("SaveTypingInformation", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("CreateProductType@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeResponse CreateProductType(Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method CreateProductType
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeResponse)(this.m_privateObject.Invoke("CreateProductType", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.CreateProductTypeResponse)(this.m_privateObject.Invoke("CreateProductType", types, args)));
         }
 
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("ModifyProductType@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeResponse ModifyProductType(Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method ModifyProductType
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeResponse)(this.m_privateObject.Invoke("ModifyProductType", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.ModifyProductTypeResponse)(this.m_privateObject.Invoke("ModifyProductType", types, args)));
         }
 
         /// <summary>
@@ -328,12 +328,12 @@ namespace Telravex.Acs.Services
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("DeleteProductType@1")]
         public Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeResponse DeleteProductType(Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeRequest request)
         {
-            System.Type[] a = new System.Type[1];
-            object[] b = new object[1];
+            System.Type[] types = new System.Type[1];
+            object[] args = new object[1];
             // Arguments for shadowed method DeleteProductType
-            a[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeRequest);
-            b[0] = request;
-            return ((Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeResponse)(this.m_privateObject.Invoke("DeleteProductType", a, b)));
+            types[0] = typeof(Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeRequest);
+            args[0] = request;
+            return ((Telravex.Acs.Services.Messages.ProductTyping.DeleteProductTypeResponse)(this.m_privateObject.Invoke("DeleteProductType", types, args)));
         }
     }
 }

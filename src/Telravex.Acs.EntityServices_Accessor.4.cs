@@ -37,8 +37,8 @@ namespace Telravex.Acs.Services
         /// The PrivateObject is kept by the base class as m_privateObject, which every forwarding
         /// method below uses.
         /// </summary>
-        public CurrencyService_Accessor(PrivateObject a) : 
-                base(a)
+        public CurrencyService_Accessor(PrivateObject privateObject) : 
+                base(privateObject)
         {
         }
         
@@ -57,9 +57,9 @@ namespace Telravex.Acs.Services
         /// The object given must be a CurrencyService, because the wrapper is built against the
         /// shadowed type above.
         /// </summary>
-        public static CurrencyService_Accessor AttachShadow(object a)
+        public static CurrencyService_Accessor AttachShadow(object target)
         {
-            return new CurrencyService_Accessor(new PrivateObject(a, m_privateType));
+            return new CurrencyService_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("CreateCurrency@1")]
@@ -68,35 +68,35 @@ namespace Telravex.Acs.Services
             // Every single-request member below follows the same steps. It builds one parameter
             // type and one argument, invokes the member by name, and casts the result back to the
             // response type.
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyRequest);
+            args[0] = request;
             // A null result passes through the cast as null. A result of any other type throws an
             // invalid cast exception in the test.
-            return ((global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyResponse)(m_privateObject.Invoke("CreateCurrency", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyResponse)(m_privateObject.Invoke("CreateCurrency", types, args)));
         }
         
         [ShadowingAttribute("UpdateCurrency@1")]
         public global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyResponse UpdateCurrency(global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyRequest request)
         {
             // The type list has one entry, so only a one-parameter UpdateCurrency matches.
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyResponse)(m_privateObject.Invoke("UpdateCurrency", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.UpdateCurrencyResponse)(m_privateObject.Invoke("UpdateCurrency", types, args)));
         }
         
         [ShadowingAttribute("DeleteCurrency@1")]
         public global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyResponse DeleteCurrency(global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyRequest request)
         {
             // The type list has one entry, so only a one-parameter DeleteCurrency matches.
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyResponse)(m_privateObject.Invoke("DeleteCurrency", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.DeleteCurrencyResponse)(m_privateObject.Invoke("DeleteCurrency", types, args)));
         }
         
         [ShadowingAttribute("ReadCurrencyByCode@1")]
@@ -104,11 +104,11 @@ namespace Telravex.Acs.Services
         {
             // The request is passed as is, and a null request is forwarded unchanged to the
             // service.
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadCurrencyByCodeRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadCurrencyByCodeResponse)(m_privateObject.Invoke("ReadCurrencyByCode", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadCurrencyByCodeRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadCurrencyByCodeResponse)(m_privateObject.Invoke("ReadCurrencyByCode", types, args)));
         }
         
         [ShadowingAttribute("ReadCurrencies@1")]
@@ -116,33 +116,33 @@ namespace Telravex.Acs.Services
         {
             // ReadCurrencies and ReadAllCurrencies have separate request types. Each type list
             // must name its own.
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadCurrenciesRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadCurrenciesResponse)(m_privateObject.Invoke("ReadCurrencies", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadCurrenciesRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadCurrenciesResponse)(m_privateObject.Invoke("ReadCurrencies", types, args)));
         }
         
         [ShadowingAttribute("ReadAllCurrencies@1")]
         public global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesResponse ReadAllCurrencies(global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesResponse)(m_privateObject.Invoke("ReadAllCurrencies", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.ReadAllCurrenciesResponse)(m_privateObject.Invoke("ReadAllCurrencies", types, args)));
         }
         
         [ShadowingAttribute("GetCurrencyIdByCode@1")]
         public global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyResponse GetCurrencyIdByCode(global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // The lookup uses this exact request type, so passing a subclass of the request still
             // binds to this overload.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyResponse)(m_privateObject.Invoke("GetCurrencyIdByCode", tempArray0, tempArray1)));
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Currencies.CreateCurrencyResponse)(m_privateObject.Invoke("GetCurrencyIdByCode", types, args)));
         }
     }
     
@@ -162,8 +162,8 @@ namespace Telravex.Acs.Services
             m_privateType = new PrivateType("Telravex.Acs.EntityServices, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null", "Telravex.Acs.Services.CarrierService");
         }
         
-        public CarrierService_Accessor(PrivateObject a) : 
-                base(a)
+        public CarrierService_Accessor(PrivateObject privateObject) : 
+                base(privateObject)
         {
         }
         
@@ -178,76 +178,76 @@ namespace Telravex.Acs.Services
         /// <summary>
         /// The object given must be a CarrierService.
         /// </summary>
-        public static CarrierService_Accessor AttachShadow(object a)
+        public static CarrierService_Accessor AttachShadow(object target)
         {
-            return new CarrierService_Accessor(new PrivateObject(a, m_privateType));
+            return new CarrierService_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("CreateCarrier@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierResponse CreateCarrier(global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // The type list selects the one-parameter GetCarrier overload.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierResponse)(m_privateObject.Invoke("CreateCarrier", tempArray0, tempArray1)));
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierResponse)(m_privateObject.Invoke("CreateCarrier", types, args)));
         }
         
         [ShadowingAttribute("UpdateCarrier@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierResponse UpdateCarrier(global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierRequest);
+            args[0] = request;
             // The cast requires the service to return exactly an UpdateCarrierResponse or a
             // subtype, or null.
-            return ((global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierResponse)(m_privateObject.Invoke("UpdateCarrier", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Carriers.UpdateCarrierResponse)(m_privateObject.Invoke("UpdateCarrier", types, args)));
         }
         
         [ShadowingAttribute("DeleteCarrier@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierResponse DeleteCarrier(global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierResponse)(m_privateObject.Invoke("DeleteCarrier", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Carriers.DeleteCarrierResponse)(m_privateObject.Invoke("DeleteCarrier", types, args)));
         }
         
         [ShadowingAttribute("GetCarrier@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.GetCarrierResponse GetCarrier(global::Telravex.Acs.Services.Messages.Carriers.GetCarrierRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarrierRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarrierResponse)(m_privateObject.Invoke("GetCarrier", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarrierRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarrierResponse)(m_privateObject.Invoke("GetCarrier", types, args)));
         }
         
         [ShadowingAttribute("GetCarriersByShop@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse GetCarriersByShop(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // GetCarriersByShop is overloaded, so this one-element type list keeps the request
             // form apart from the two-value form further down.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("GetCarriersByShop", tempArray0, tempArray1)));
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("GetCarriersByShop", types, args)));
         }
         
         [ShadowingAttribute("ReadActiveByShop@1")]
         public global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse ReadActiveByShop(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // ReadActiveByShop takes the same request and response types as GetCarriersByShop.
             // Only the forwarded member name differs between them.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("ReadActiveByShop", tempArray0, tempArray1)));
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.GetCarriersRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("ReadActiveByShop", types, args)));
         }
         
         /// <summary>
@@ -258,20 +258,20 @@ namespace Telravex.Acs.Services
         [ShadowingAttribute("GetCarriersByShop@2")]
         public global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse GetCarriersByShop(long shopId, bool active)
         {
-            Type[] tempArray0 = new Type[2];
-            object[] tempArray1 = new object[2];
+            Type[] types = new Type[2];
+            object[] args = new object[2];
             // Overloads are told apart only by this type list, so it must be typeof(long), not
             // typeof(int), and typeof(bool), in the declared order. A mismatch finds no method or
             // the wrong overload at run time.
-            tempArray0[0] = typeof(long);
-            tempArray0[1] = typeof(bool);
+            types[0] = typeof(long);
+            types[1] = typeof(bool);
             // The values are boxed into the argument array, and their order must match the type
             // list above.
-            tempArray1[0] = ((object)(shopId));
-            tempArray1[1] = ((object)(active));
+            args[0] = ((object)(shopId));
+            args[1] = ((object)(active));
             // The cast to GetCarriersResponse is the same as for the request-based overload. Only
             // the arguments differ.
-            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("GetCarriersByShop", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("GetCarriersByShop", types, args)));
         }
     }
     
@@ -288,8 +288,8 @@ namespace Telravex.Acs.Services
             m_privateType = new PrivateType("Telravex.Acs.EntityServices, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null", "Telravex.Acs.Services.ERPIntegrationService");
         }
         
-        public ERPIntegrationService_Accessor(PrivateObject a) : 
-                base(a)
+        public ERPIntegrationService_Accessor(PrivateObject privateObject) : 
+                base(privateObject)
         {
         }
         
@@ -304,9 +304,9 @@ namespace Telravex.Acs.Services
         /// <summary>
         /// The object given must be an ERPIntegrationService.
         /// </summary>
-        public static ERPIntegrationService_Accessor AttachShadow(object a)
+        public static ERPIntegrationService_Accessor AttachShadow(object target)
         {
-            return new ERPIntegrationService_Accessor(new PrivateObject(a, m_privateType));
+            return new ERPIntegrationService_Accessor(new PrivateObject(target, m_privateType));
         }
         
         /// <summary>
@@ -315,12 +315,12 @@ namespace Telravex.Acs.Services
         [ShadowingAttribute("CreateContact@1")]
         public void CreateContact(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateContactRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateContactRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateContactRequest);
+            args[0] = request;
             // The result of Invoke is dropped because the target method is void.
-            m_privateObject.Invoke("CreateContact", tempArray0, tempArray1);
+            m_privateObject.Invoke("CreateContact", types, args);
         }
         
         /// <summary>
@@ -330,23 +330,23 @@ namespace Telravex.Acs.Services
         [ShadowingAttribute("CreateOrder@1")]
         public void CreateOrder(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // This must be the ERPIntegrations request type. The Orders type of the same name
             // would not match this member.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateOrderRequest);
-            tempArray1[0] = request;
-            m_privateObject.Invoke("CreateOrder", tempArray0, tempArray1);
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateOrderRequest);
+            args[0] = request;
+            m_privateObject.Invoke("CreateOrder", types, args);
         }
         
         [ShadowingAttribute("CreateProduct@1")]
         public void CreateProduct(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateProductRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateProductRequest);
-            tempArray1[0] = request;
-            m_privateObject.Invoke("CreateProduct", tempArray0, tempArray1);
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.ERPIntegrations.CreateProductRequest);
+            args[0] = request;
+            m_privateObject.Invoke("CreateProduct", types, args);
         }
     }
     
@@ -363,8 +363,8 @@ namespace Telravex.Acs.Services
             m_privateType = new PrivateType("Telravex.Acs.EntityServices, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null", "Telravex.Acs.Services.OrderService");
         }
         
-        public OrderService_Accessor(PrivateObject a) : 
-                base(a)
+        public OrderService_Accessor(PrivateObject privateObject) : 
+                base(privateObject)
         {
         }
         
@@ -379,109 +379,109 @@ namespace Telravex.Acs.Services
         /// <summary>
         /// The object given must be an OrderService.
         /// </summary>
-        public static OrderService_Accessor AttachShadow(object a)
+        public static OrderService_Accessor AttachShadow(object target)
         {
-            return new OrderService_Accessor(new PrivateObject(a, m_privateType));
+            return new OrderService_Accessor(new PrivateObject(target, m_privateType));
         }
         
         [ShadowingAttribute("CreateOrder@1")]
         public global::Telravex.Acs.Services.Messages.Orders.CreateOrderResponse CreateOrder(global::Telravex.Acs.Services.Messages.Orders.CreateOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // This is the Orders request type, not the ERPIntegrations type with the same short
             // name.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.CreateOrderRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.CreateOrderResponse)(m_privateObject.Invoke("CreateOrder", tempArray0, tempArray1)));
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.CreateOrderRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.CreateOrderResponse)(m_privateObject.Invoke("CreateOrder", types, args)));
         }
         
         [ShadowingAttribute("UpdateOrder@1")]
         public global::Telravex.Acs.Services.Messages.Orders.UpdateOrderResponse UpdateOrder(global::Telravex.Acs.Services.Messages.Orders.UpdateOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateOrderRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateOrderRequest);
+            args[0] = request;
             // A null response from the service passes through the cast unchanged.
-            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateOrderResponse)(m_privateObject.Invoke("UpdateOrder", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateOrderResponse)(m_privateObject.Invoke("UpdateOrder", types, args)));
         }
         
         [ShadowingAttribute("GetOrders@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrdersResponse GetOrders(global::Telravex.Acs.Services.Messages.Orders.GetOrdersRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrdersRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrdersResponse)(m_privateObject.Invoke("GetOrders", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrdersRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrdersResponse)(m_privateObject.Invoke("GetOrders", types, args)));
         }
         
         [ShadowingAttribute("GetOrdersBySearch@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchResponse GetOrdersBySearch(global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchResponse)(m_privateObject.Invoke("GetOrdersBySearch", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrdersBySearchResponse)(m_privateObject.Invoke("GetOrdersBySearch", types, args)));
         }
         
         [ShadowingAttribute("UpdateDigitalDownloadAvialableLimit@1")]
         public global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitResponse UpdateDigitalDownloadAvialableLimit(global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
+            Type[] types = new Type[1];
+            object[] args = new object[1];
             // The member name is spelled "Avialable" here and on the service. Correcting the
             // spelling on only one side makes the lookup fail at run time.
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitRequest);
-            tempArray1[0] = request;
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitRequest);
+            args[0] = request;
             // The string passed to Invoke must match the service member's spelling exactly, not
             // the spelling of the accessor method.
-            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitResponse)(m_privateObject.Invoke("UpdateDigitalDownloadAvialableLimit", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateDigitalDownloadAvialableLimitResponse)(m_privateObject.Invoke("UpdateDigitalDownloadAvialableLimit", types, args)));
         }
         
         [ShadowingAttribute("GetTodaysOrderStats@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsResponse GetTodaysOrderStats(global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsRequest);
+            args[0] = request;
             // The result type comes straight from the service. Nothing is checked or changed
             // before it is handed to the test.
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsResponse)(m_privateObject.Invoke("GetTodaysOrderStats", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetTodaysOrderStatsResponse)(m_privateObject.Invoke("GetTodaysOrderStats", types, args)));
         }
         
         [ShadowingAttribute("SendOrderEmail@1")]
         public global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailResponse SendOrderEmail(global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailResponse)(m_privateObject.Invoke("SendOrderEmail", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.SendOrderEmailResponse)(m_privateObject.Invoke("SendOrderEmail", types, args)));
         }
         
         [ShadowingAttribute("EmailWarehouseAboutOrder@1")]
         public global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderResponse EmailWarehouseAboutOrder(global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderRequest);
+            args[0] = request;
             // The cast will fail if the service returns a different response type for this member.
-            return ((global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderResponse)(m_privateObject.Invoke("EmailWarehouseAboutOrder", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.EmailWarehouseAboutOrderResponse)(m_privateObject.Invoke("EmailWarehouseAboutOrder", types, args)));
         }
         
         [ShadowingAttribute("GetOrderDetails@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse GetOrderDetails(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse)(m_privateObject.Invoke("GetOrderDetails", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse)(m_privateObject.Invoke("GetOrderDetails", types, args)));
         }
         
         /// <summary>
@@ -491,45 +491,45 @@ namespace Telravex.Acs.Services
         [ShadowingAttribute("GetOrderDetailsAdmin@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse GetOrderDetailsAdmin(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsRequest);
+            args[0] = request;
             // If this string is swapped with "GetOrderDetails", the call still compiles and
             // returns the same type, but it runs the other method.
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse)(m_privateObject.Invoke("GetOrderDetailsAdmin", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderDetailsResponse)(m_privateObject.Invoke("GetOrderDetailsAdmin", types, args)));
         }
         
         [ShadowingAttribute("GetOrderLineItems@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsResponse GetOrderLineItems(global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsResponse)(m_privateObject.Invoke("GetOrderLineItems", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderLineItemsResponse)(m_privateObject.Invoke("GetOrderLineItems", types, args)));
         }
         
         [ShadowingAttribute("GetOrderByIdAndEmail@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailResponse GetOrderByIdAndEmail(global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailRequest);
+            args[0] = request;
             // Both the id and the email travel inside the single request object, so the type list
             // stays at one entry.
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailResponse)(m_privateObject.Invoke("GetOrderByIdAndEmail", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetOrderByIdAndEmailResponse)(m_privateObject.Invoke("GetOrderByIdAndEmail", types, args)));
         }
         
         [ShadowingAttribute("UpdateLineItemStatus@1")]
         public global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusResponse UpdateLineItemStatus(global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusResponse)(m_privateObject.Invoke("UpdateLineItemStatus", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateLineItemStatusResponse)(m_privateObject.Invoke("UpdateLineItemStatus", types, args)));
         }
         
         /// <summary>
@@ -539,46 +539,46 @@ namespace Telravex.Acs.Services
         [ShadowingAttribute("ProcessOrder@1")]
         public void ProcessOrder(global::Telravex.Acs.Services.Messages.Orders.ProcessOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.ProcessOrderRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.ProcessOrderRequest);
+            args[0] = request;
             // Any return value is ignored because the target method is void.
-            m_privateObject.Invoke("ProcessOrder", tempArray0, tempArray1);
+            m_privateObject.Invoke("ProcessOrder", types, args);
         }
         
         [ShadowingAttribute("GetTaxRateForOrder@1")]
         public global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderResponse GetTaxRateForOrder(global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderRequest);
+            args[0] = request;
             // The response is cast without any check, so a wrong result type shows up as an
             // invalid cast exception in the test.
-            return ((global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderResponse)(m_privateObject.Invoke("GetTaxRateForOrder", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.GetTaxRateForOrderResponse)(m_privateObject.Invoke("GetTaxRateForOrder", types, args)));
         }
         
         [ShadowingAttribute("UpdateShippingContact@1")]
         public global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactResponse UpdateShippingContact(global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactRequest);
-            tempArray1[0] = request;
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactRequest);
+            args[0] = request;
             // Shipping and billing contact updates use separate request types. Each type list must
             // name its own.
-            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactResponse)(m_privateObject.Invoke("UpdateShippingContact", tempArray0, tempArray1)));
+            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateShippingContactResponse)(m_privateObject.Invoke("UpdateShippingContact", types, args)));
         }
         
         [ShadowingAttribute("UpdateBillingContact@1")]
         public global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactResponse UpdateBillingContact(global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactRequest request)
         {
-            Type[] tempArray0 = new Type[1];
-            object[] tempArray1 = new object[1];
-            tempArray0[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactRequest);
-            tempArray1[0] = request;
-            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactResponse)(m_privateObject.Invoke("UpdateBillingContact", tempArray0, tempArray1)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactRequest);
+            args[0] = request;
+            return ((global::Telravex.Acs.Services.Messages.Orders.UpdateBillingContactResponse)(m_privateObject.Invoke("UpdateBillingContact", types, args)));
         }
     }
 }

@@ -28,8 +28,8 @@ namespace Telravex.Acs.Services {
         /// Initializes a new instance of the <see cref="ShoppingCartService_Accessor"/> class
         /// that can be used to access <see cref="Telravex.Acs.Services.ShoppingCartService"/>.PrivateObject parameter.
         ///</summary>
-        public ShoppingCartService_Accessor(PrivateObject a) : 
-                base(a) {
+        public ShoppingCartService_Accessor(PrivateObject privateObject) : 
+                base(privateObject) {
         }
         
         /// <summary>
@@ -47,68 +47,68 @@ namespace Telravex.Acs.Services {
         /// passed in must be a ShoppingCartService, or calls through the wrapper will fail at
         /// runtime.
         /// </summary>
-        public static ShoppingCartService_Accessor AttachShadow(object a) {
-            return new ShoppingCartService_Accessor(new PrivateObject(a, ShoppingCartService_Accessor.m_privateType));
+        public static ShoppingCartService_Accessor AttachShadow(object target) {
+            return new ShoppingCartService_Accessor(new PrivateObject(target, ShoppingCartService_Accessor.m_privateType));
         }
         
         [ShadowingAttribute("GetShoppingCart@4")]
         public GetShoppingCartFromIdResponse GetShoppingCart(long shoppingCartId, long ShopId, string currencyCode, string locale) {
             // The Type array picks the overload by exact parameter types and order, so it must
             // match the target's signature; a mismatch is found only when the call is made.
-            Type[] a = new Type[4];
-            object[] b = new object[4];
-            a[0] = typeof(long);
-            a[1] = typeof(long);
-            a[2] = typeof(string);
-            a[3] = typeof(string);
+            Type[] types = new Type[4];
+            object[] args = new object[4];
+            types[0] = typeof(long);
+            types[1] = typeof(long);
+            types[2] = typeof(string);
+            types[3] = typeof(string);
             // Values are boxed into the argument array in the same order as the Type array;
             // swapping shoppingCartId and ShopId would still compile and resolve, since both are
             // long.
-            b[0] = shoppingCartId;
-            b[1] = ShopId;
-            b[2] = currencyCode;
-            b[3] = locale;
+            args[0] = shoppingCartId;
+            args[1] = ShopId;
+            args[2] = currencyCode;
+            args[3] = locale;
             // Invoke returns object, so the cast fails at runtime if the target's return type
             // changes.
-            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCart", a, b)));
+            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCart", types, args)));
         }
         
         [ShadowingAttribute("CreateShoppingCart@1")]
         public CreateShoppingCartResponse CreateShoppingCart(CreateShoppingCartRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(CreateShoppingCartRequest);
-            b[0] = request;
-            return ((CreateShoppingCartResponse)(this.m_privateObject.Invoke("CreateShoppingCart", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(CreateShoppingCartRequest);
+            args[0] = request;
+            return ((CreateShoppingCartResponse)(this.m_privateObject.Invoke("CreateShoppingCart", types, args)));
         }
         
         [ShadowingAttribute("SetCustomerOnShoppingCart@1")]
         public SetCustomerOnShoppingCartResponse SetCustomerOnShoppingCart(SetCustomerOnShoppingCartRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(SetCustomerOnShoppingCartRequest);
-            b[0] = request;
-            return ((SetCustomerOnShoppingCartResponse)(this.m_privateObject.Invoke("SetCustomerOnShoppingCart", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(SetCustomerOnShoppingCartRequest);
+            args[0] = request;
+            return ((SetCustomerOnShoppingCartResponse)(this.m_privateObject.Invoke("SetCustomerOnShoppingCart", types, args)));
         }
         
         [ShadowingAttribute("GetShoppingCartFromCustomer@1")]
         public GetShoppingCartFromCustomerResponse GetShoppingCartFromCustomer(GetShoppingCartFromCustomerRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(GetShoppingCartFromCustomerRequest);
-            b[0] = request;
-            return ((GetShoppingCartFromCustomerResponse)(this.m_privateObject.Invoke("GetShoppingCartFromCustomer", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(GetShoppingCartFromCustomerRequest);
+            args[0] = request;
+            return ((GetShoppingCartFromCustomerResponse)(this.m_privateObject.Invoke("GetShoppingCartFromCustomer", types, args)));
         }
         
         [ShadowingAttribute("GetShoppingCartFromId@2")]
         public GetShoppingCartFromIdResponse GetShoppingCartFromId(GetShoppingCartFromIdRequest request, long ShopId) {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(GetShoppingCartFromIdRequest);
-            a[1] = typeof(long);
-            b[0] = request;
-            b[1] = ShopId;
-            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartFromId", a, b)));
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(GetShoppingCartFromIdRequest);
+            types[1] = typeof(long);
+            args[0] = request;
+            args[1] = ShopId;
+            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartFromId", types, args)));
         }
         
         /// <summary>
@@ -117,18 +117,18 @@ namespace Telravex.Acs.Services {
         /// </summary>
         [ShadowingAttribute("GetShoppingCartFromIdWithPromocode@4")]
         public GetShoppingCartFromIdResponse GetShoppingCartFromIdWithPromocode(GetShoppingCartFromIdRequest request, long ShopId, AppliedPromotion Promotion, long customerId) {
-            Type[] a = new Type[4];
-            object[] b = new object[4];
-            a[0] = typeof(GetShoppingCartFromIdRequest);
-            a[1] = typeof(long);
-            a[2] = typeof(AppliedPromotion);
-            a[3] = typeof(long);
-            b[0] = request;
-            b[1] = ShopId;
-            b[2] = Promotion;
+            Type[] types = new Type[4];
+            object[] args = new object[4];
+            types[0] = typeof(GetShoppingCartFromIdRequest);
+            types[1] = typeof(long);
+            types[2] = typeof(AppliedPromotion);
+            types[3] = typeof(long);
+            args[0] = request;
+            args[1] = ShopId;
+            args[2] = Promotion;
             // customerId goes last, matching the fourth Type entry.
-            b[3] = customerId;
-            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartFromIdWithPromocode", a, b)));
+            args[3] = customerId;
+            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartFromIdWithPromocode", types, args)));
         }
         
         /// <summary>
@@ -137,69 +137,69 @@ namespace Telravex.Acs.Services {
         /// </summary>
         [ShadowingAttribute("GetShoppingCartLineItems@2")]
         public System.Collections.Generic.List<Telravex.Acs.Dto.ShoppingCarts.LineItem> GetShoppingCartLineItems(GetShoppingCartFromIdRequest request, long ShopId) {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(GetShoppingCartFromIdRequest);
-            a[1] = typeof(long);
-            b[0] = request;
-            b[1] = ShopId;
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(GetShoppingCartFromIdRequest);
+            types[1] = typeof(long);
+            args[0] = request;
+            args[1] = ShopId;
             // The cast names the generic list type in full; it must match the target's return type
             // exactly, since a List of a different element type will not cast.
-            return ((System.Collections.Generic.List<Telravex.Acs.Dto.ShoppingCarts.LineItem>)(this.m_privateObject.Invoke("GetShoppingCartLineItems", a, b)));
+            return ((System.Collections.Generic.List<Telravex.Acs.Dto.ShoppingCarts.LineItem>)(this.m_privateObject.Invoke("GetShoppingCartLineItems", types, args)));
         }
         
         [ShadowingAttribute("GetShoppingCartIdFromCustomer@1")]
         public GetShoppingCartIdFromCustomerResponse GetShoppingCartIdFromCustomer(GetShoppingCartIdFromCustomerRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(GetShoppingCartIdFromCustomerRequest);
-            b[0] = request;
-            return ((GetShoppingCartIdFromCustomerResponse)(this.m_privateObject.Invoke("GetShoppingCartIdFromCustomer", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(GetShoppingCartIdFromCustomerRequest);
+            args[0] = request;
+            return ((GetShoppingCartIdFromCustomerResponse)(this.m_privateObject.Invoke("GetShoppingCartIdFromCustomer", types, args)));
         }
         
         [ShadowingAttribute("GetLineItems@1")]
         public GetLineItemsResponse GetLineItems(GetLineItemsRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(GetLineItemsRequest);
-            b[0] = request;
-            return ((GetLineItemsResponse)(this.m_privateObject.Invoke("GetLineItems", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(GetLineItemsRequest);
+            args[0] = request;
+            return ((GetLineItemsResponse)(this.m_privateObject.Invoke("GetLineItems", types, args)));
         }
         
         [ShadowingAttribute("GetLineItemCount@1")]
         public GetLineItemCountResponse GetLineItemCount(GetLineItemCountRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(GetLineItemCountRequest);
-            b[0] = request;
-            return ((GetLineItemCountResponse)(this.m_privateObject.Invoke("GetLineItemCount", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(GetLineItemCountRequest);
+            args[0] = request;
+            return ((GetLineItemCountResponse)(this.m_privateObject.Invoke("GetLineItemCount", types, args)));
         }
         
         [ShadowingAttribute("AssociateLineItems@1")]
         public AssociateLineItemsResponse AssociateLineItems(AssociateLineItemsRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(AssociateLineItemsRequest);
-            b[0] = request;
-            return ((AssociateLineItemsResponse)(this.m_privateObject.Invoke("AssociateLineItems", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(AssociateLineItemsRequest);
+            args[0] = request;
+            return ((AssociateLineItemsResponse)(this.m_privateObject.Invoke("AssociateLineItems", types, args)));
         }
         
         [ShadowingAttribute("CreateRecurringItem@1")]
         public CreateRecurringItemResponse CreateRecurringItem(CreateRecurringItemRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(CreateRecurringItemRequest);
-            b[0] = request;
-            return ((CreateRecurringItemResponse)(this.m_privateObject.Invoke("CreateRecurringItem", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(CreateRecurringItemRequest);
+            args[0] = request;
+            return ((CreateRecurringItemResponse)(this.m_privateObject.Invoke("CreateRecurringItem", types, args)));
         }
         
         [ShadowingAttribute("AssociateAffiliates@1")]
         public AssociateAffiliatesResponse AssociateAffiliates(AssociateAffiliatesRequest request) {
-            Type[] a = new Type[1];
-            object[] b = new object[1];
-            a[0] = typeof(AssociateAffiliatesRequest);
-            b[0] = request;
-            return ((AssociateAffiliatesResponse)(this.m_privateObject.Invoke("AssociateAffiliates", a, b)));
+            Type[] types = new Type[1];
+            object[] args = new object[1];
+            types[0] = typeof(AssociateAffiliatesRequest);
+            args[0] = request;
+            return ((AssociateAffiliatesResponse)(this.m_privateObject.Invoke("AssociateAffiliates", types, args)));
         }
         
         /// <summary>
@@ -208,15 +208,15 @@ namespace Telravex.Acs.Services {
         /// </summary>
         [ShadowingAttribute("GetShoppingCartForAdminCheckout@2")]
         public GetShoppingCartFromIdResponse GetShoppingCartForAdminCheckout(GetShoppingCartFromIdRequest request, long shopId) {
-            Type[] a = new Type[2];
-            object[] b = new object[2];
-            a[0] = typeof(GetShoppingCartFromIdRequest);
-            a[1] = typeof(long);
-            b[0] = request;
-            b[1] = shopId;
+            Type[] types = new Type[2];
+            object[] args = new object[2];
+            types[0] = typeof(GetShoppingCartFromIdRequest);
+            types[1] = typeof(long);
+            args[0] = request;
+            args[1] = shopId;
             // The method name string is matched at runtime; renaming the service method without
             // updating this string fails only when the test runs.
-            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartForAdminCheckout", a, b)));
+            return ((GetShoppingCartFromIdResponse)(this.m_privateObject.Invoke("GetShoppingCartForAdminCheckout", types, args)));
         }
     }
 }

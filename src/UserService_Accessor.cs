@@ -34,8 +34,8 @@ namespace Telravex.Acs.Services {
         /// Takes a PrivateObject already built over a service instance; BaseShadow keeps it as
         /// m_privateObject, which every forwarding method below uses.
         /// </summary>
-        public UserService_Accessor(PrivateObject a) :
-            base(a) {
+        public UserService_Accessor(PrivateObject privateObject) :
+            base(privateObject) {
         }
 
         /// <summary>
@@ -43,8 +43,8 @@ namespace Telravex.Acs.Services {
         /// not visible to tests; passing an object of another type gives an accessor whose calls
         /// cannot find their members.
         /// </summary>
-        static public UserService_Accessor AttachShadow(object a) {
-            return new UserService_Accessor(new PrivateObject(a, m_privateType));
+        static public UserService_Accessor AttachShadow(object target) {
+            return new UserService_Accessor(new PrivateObject(target, m_privateType));
         }
 
         [ShadowingAttribute("GetSecretQuestionByUserName@1")]
