@@ -205,7 +205,7 @@ namespace Telravex.Acs.Services
             types[0] = typeof(long);
             // The long is boxed so it can go in the object array. Reflection unboxes it back to
             // long for the call.
-            paramValues[0] = ((object)shopId);
+            paramValues[0] = shopId;
             m_privateObject.Invoke("SendWarehouseEmail", types, paramValues);
         }
 
@@ -253,8 +253,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
                 // A null return casts to a null string without error.
-                string response = ((string)(m_privateObject.Invoke("get_MailTo", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_MailTo", types, paramValues)));
             }
             // The setter is invoked as set_MailTo with one string parameter, matching "@1".
             [ShadowingAttribute("set_MailTo@1")]
@@ -264,7 +263,7 @@ namespace Telravex.Acs.Services
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
                 // Null is a valid value here and is passed through to the shadowed setter.
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_MailTo", types, paramValues);
             }
         }
@@ -281,8 +280,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_MailFrom", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_MailFrom", types, paramValues)));
             }
             [ShadowingAttribute("set_MailFrom@1")]
             set
@@ -290,7 +288,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_MailFrom", types, paramValues);
             }
         }
@@ -307,8 +305,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_MailCC", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_MailCC", types, paramValues)));
             }
             [ShadowingAttribute("set_MailCC@1")]
             set
@@ -316,7 +313,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_MailCC", types, paramValues);
             }
         }
@@ -333,8 +330,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_MailBody", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_MailBody", types, paramValues)));
             }
             [ShadowingAttribute("set_MailBody@1")]
             set
@@ -342,7 +338,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_MailBody", types, paramValues);
             }
         }
@@ -359,8 +355,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_MailSubject", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_MailSubject", types, paramValues)));
             }
             [ShadowingAttribute("set_MailSubject@1")]
             set
@@ -368,7 +363,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_MailSubject", types, paramValues);
             }
         }
@@ -385,8 +380,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_SmtpAddress", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_SmtpAddress", types, paramValues)));
             }
             [ShadowingAttribute("set_SmtpAddress@1")]
             set
@@ -394,7 +388,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_SmtpAddress", types, paramValues);
             }
         }
@@ -411,8 +405,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_SmtpUserName", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_SmtpUserName", types, paramValues)));
             }
             [ShadowingAttribute("set_SmtpUserName@1")]
             set
@@ -420,7 +413,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_SmtpUserName", types, paramValues);
             }
         }
@@ -437,8 +430,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_SmtpPassword", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_SmtpPassword", types, paramValues)));
             }
             [ShadowingAttribute("set_SmtpPassword@1")]
             set
@@ -446,7 +438,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_SmtpPassword", types, paramValues);
             }
         }
@@ -465,8 +457,7 @@ namespace Telravex.Acs.Services
                 object[] paramValues = new object[0];
                 // The result is unboxed to bool. If the invoked getter returned null, this cast
                 // would throw NullReferenceException.
-                bool response = ((bool)(m_privateObject.Invoke("get_IsAuthenticatedSmtp", types, paramValues)));
-                return response;
+                return ((bool)(m_privateObject.Invoke("get_IsAuthenticatedSmtp", types, paramValues)));
             }
             [ShadowingAttribute("set_IsAuthenticatedSmtp@1")]
             set
@@ -476,7 +467,7 @@ namespace Telravex.Acs.Services
                 types[0] = typeof(bool);
                 // The bool is boxed for the call. types[0] must stay typeof(bool) for
                 // set_IsAuthenticatedSmtp to resolve.
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_IsAuthenticatedSmtp", types, paramValues);
             }
         }
@@ -493,8 +484,7 @@ namespace Telravex.Acs.Services
             {
                 Type[] types = new Type[0];
                 object[] paramValues = new object[0];
-                string response = ((string)(m_privateObject.Invoke("get_Error", types, paramValues)));
-                return response;
+                return ((string)(m_privateObject.Invoke("get_Error", types, paramValues)));
             }
             [ShadowingAttribute("set_Error@1")]
             set
@@ -502,7 +492,7 @@ namespace Telravex.Acs.Services
                 Type[] types = new Type[1];
                 object[] paramValues = new object[1];
                 types[0] = typeof(string);
-                paramValues[0] = ((object)value);
+                paramValues[0] = value;
                 m_privateObject.Invoke("set_Error", types, paramValues);
             }
         }
@@ -524,7 +514,7 @@ namespace Telravex.Acs.Services
             {
                 // Replacing an activity field only changes the reference held by the instance.
                 // Anything already built from the old activity is not rebuilt.
-                m_privateObject.SetField("OrderNotApproved", ((object)value));
+                m_privateObject.SetField("OrderNotApproved", value);
             }
         }
 
@@ -541,7 +531,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("OrderApproved", ((object)value));
+                m_privateObject.SetField("OrderApproved", value);
             }
         }
 
@@ -558,7 +548,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("IsOrderApproved", ((object)value));
+                m_privateObject.SetField("IsOrderApproved", value);
             }
         }
 
@@ -575,7 +565,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("updateGiftRegistryActivity", ((object)value));
+                m_privateObject.SetField("updateGiftRegistryActivity", value);
             }
         }
 
@@ -592,7 +582,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("storePayments", ((object)value));
+                m_privateObject.SetField("storePayments", value);
             }
         }
 
@@ -609,7 +599,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("whilePaymentsRemain", ((object)value));
+                m_privateObject.SetField("whilePaymentsRemain", value);
             }
         }
 
@@ -626,7 +616,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("paymentProcess", ((object)value));
+                m_privateObject.SetField("paymentProcess", value);
             }
         }
 
@@ -643,7 +633,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("submitPayment", ((object)value));
+                m_privateObject.SetField("submitPayment", value);
             }
         }
 
@@ -660,7 +650,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("updatePaymentStatus", ((object)value));
+                m_privateObject.SetField("updatePaymentStatus", value);
             }
         }
 
@@ -677,7 +667,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("updateOrderStatus", ((object)value));
+                m_privateObject.SetField("updateOrderStatus", value);
             }
         }
 
@@ -694,7 +684,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("paymentsDenied", ((object)value));
+                m_privateObject.SetField("paymentsDenied", value);
             }
         }
 
@@ -711,7 +701,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("paymentsApproved", ((object)value));
+                m_privateObject.SetField("paymentsApproved", value);
             }
         }
 
@@ -728,7 +718,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("arePaymentsApproved", ((object)value));
+                m_privateObject.SetField("arePaymentsApproved", value);
             }
         }
 
@@ -745,7 +735,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("sendApprovedEmail", ((object)value));
+                m_privateObject.SetField("sendApprovedEmail", value);
             }
         }
 
@@ -762,7 +752,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("sendProblemEmail", ((object)value));
+                m_privateObject.SetField("sendProblemEmail", value);
             }
         }
 
@@ -779,7 +769,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("receiveOrderActivity", ((object)value));
+                m_privateObject.SetField("receiveOrderActivity", value);
             }
         }
 
@@ -798,7 +788,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_order", ((object)value));
+                m_privateObject.SetField("_order", value);
             }
         }
 
@@ -820,7 +810,7 @@ namespace Telravex.Acs.Services
             {
                 // The value is boxed as int before SetField, so the boxed type matches the int
                 // field.
-                m_privateObject.SetField("_paymentsSubmitted", ((object)(value)));
+                m_privateObject.SetField("_paymentsSubmitted", value);
             }
         }
 
@@ -837,7 +827,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_orderApproved", ((object)(value)));
+                m_privateObject.SetField("_orderApproved", value);
             }
         }
 
@@ -854,7 +844,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_paymentApproved", ((object)(value)));
+                m_privateObject.SetField("_paymentApproved", value);
             }
         }
 
@@ -874,7 +864,7 @@ namespace Telravex.Acs.Services
             set
             {
                 // The value is boxed as long to match the field's declared type.
-                m_privateObject.SetField("_paymentCompletedStatusId", ((object)(value)));
+                m_privateObject.SetField("_paymentCompletedStatusId", value);
             }
         }
 
@@ -891,7 +881,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_paymentFailedStatusId", ((object)(value)));
+                m_privateObject.SetField("_paymentFailedStatusId", value);
             }
         }
 
@@ -908,7 +898,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_orderCompleteStatusId", ((object)(value)));
+                m_privateObject.SetField("_orderCompleteStatusId", value);
             }
         }
 
@@ -925,7 +915,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("_orderRejectedStatusId", ((object)(value)));
+                m_privateObject.SetField("_orderRejectedStatusId", value);
             }
         }
 
@@ -944,7 +934,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("Response", ((object)value));
+                m_privateObject.SetField("Response", value);
             }
         }
 
@@ -961,7 +951,7 @@ namespace Telravex.Acs.Services
             }
             set
             {
-                m_privateObject.SetField("Request", ((object)value));
+                m_privateObject.SetField("Request", value);
             }
         }
     }
@@ -1047,8 +1037,7 @@ namespace Telravex.Acs.Services
             // Because this class implements IProductPriceService, tests can use the accessor
             // wherever the interface is expected. Each call still runs the shadowed service's
             // method through reflection.
-            Messages.ProductPrices.AddProductPriceResponse response = ((Messages.ProductPrices.AddProductPriceResponse)(m_privateObject.Invoke("AddProductPrice", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.AddProductPriceResponse)(m_privateObject.Invoke("AddProductPrice", types, paramValues)));
         }
 
         /// <summary>
@@ -1062,8 +1051,7 @@ namespace Telravex.Acs.Services
             object[] paramValues = new object[1];
             types[0] = typeof(Messages.ProductPrices.UpdateProductPriceRequest);
             paramValues[0] = request;
-            Messages.ProductPrices.UpdateProductPriceResponse response = ((Messages.ProductPrices.UpdateProductPriceResponse)(m_privateObject.Invoke("UpdateProductPrice", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.UpdateProductPriceResponse)(m_privateObject.Invoke("UpdateProductPrice", types, paramValues)));
         }
 
         /// <summary>
@@ -1080,8 +1068,7 @@ namespace Telravex.Acs.Services
             // The operation's name differs from the message names (UpdateByCurrency against
             // UpdateProductPriceByCurrency...). The string must match the method name, not the
             // message type.
-            Messages.ProductPrices.UpdateProductPriceByCurrencyResponse response = ((Messages.ProductPrices.UpdateProductPriceByCurrencyResponse)(m_privateObject.Invoke("UpdateByCurrency", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.UpdateProductPriceByCurrencyResponse)(m_privateObject.Invoke("UpdateByCurrency", types, paramValues)));
         }
 
         /// <summary>
@@ -1095,8 +1082,7 @@ namespace Telravex.Acs.Services
             object[] paramValues = new object[1];
             types[0] = typeof(Messages.ProductPrices.ReadProductPriceRequest);
             paramValues[0] = request;
-            Messages.ProductPrices.ReadProductPriceResponse response = ((Messages.ProductPrices.ReadProductPriceResponse)(m_privateObject.Invoke("ReadProductPrice", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.ReadProductPriceResponse)(m_privateObject.Invoke("ReadProductPrice", types, paramValues)));
         }
 
         /// <summary>
@@ -1110,8 +1096,7 @@ namespace Telravex.Acs.Services
             object[] paramValues = new object[1];
             types[0] = typeof(Messages.ProductPrices.GetTieredProductPricesRequest);
             paramValues[0] = request;
-            Messages.ProductPrices.GetTieredProductPricesResponse response = ((Messages.ProductPrices.GetTieredProductPricesResponse)(m_privateObject.Invoke("GetTieredProductPrices", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.GetTieredProductPricesResponse)(m_privateObject.Invoke("GetTieredProductPrices", types, paramValues)));
         }
 
         /// <summary>
@@ -1127,8 +1112,7 @@ namespace Telravex.Acs.Services
             paramValues[0] = request;
             // As with UpdateByCurrency, the invoked name is ReadByCurrency, while the request and
             // response types carry the longer ReadProductPriceByCurrency names.
-            Messages.ProductPrices.ReadProductPriceByCurrencyResponse response = ((Messages.ProductPrices.ReadProductPriceByCurrencyResponse)(m_privateObject.Invoke("ReadByCurrency", types, paramValues)));
-            return response;
+            return ((Messages.ProductPrices.ReadProductPriceByCurrencyResponse)(m_privateObject.Invoke("ReadByCurrency", types, paramValues)));
         }
     }
 }

@@ -267,8 +267,8 @@ namespace Telravex.Acs.Services
             types[1] = typeof(bool);
             // The values are boxed into the argument array, and their order must match the type
             // list above.
-            args[0] = ((object)(shopId));
-            args[1] = ((object)(active));
+            args[0] = shopId;
+            args[1] = active;
             // The cast to GetCarriersResponse is the same as for the request-based overload. Only
             // the arguments differ.
             return ((global::Telravex.Acs.Services.Messages.Carriers.GetCarriersResponse)(m_privateObject.Invoke("GetCarriersByShop", types, args)));
