@@ -188,7 +188,7 @@ namespace Telravex.Acs.Services
         {
             Type[] types = new Type[1];
             object[] args = new object[1];
-            // The type list selects the one-parameter GetCarrier overload.
+            // The type list selects the one-parameter CreateCarrier overload.
             types[0] = typeof(global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierRequest);
             args[0] = request;
             return ((global::Telravex.Acs.Services.Messages.Carriers.CreateCarrierResponse)(m_privateObject.Invoke("CreateCarrier", types, args)));
