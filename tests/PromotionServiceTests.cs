@@ -42,14 +42,14 @@ namespace Telravex.Acs.Services.Tests
         public void SavingsOnTheLinesTheyApplyToWithAndWithoutACode()
         {
             Line(7, 2, 10m);
-            ProductVariation b = Line(null, 1, 50m), c = Line(null, 1, 30m);
-            Insert(new ProductDepartment { ProductId = b.ProductId, DepartmentId = 3 });
+            ProductVariation inDepartment = Line(null, 1, 50m), byProduct = Line(null, 1, 30m);
+            Insert(new ProductDepartment { ProductId = inDepartment.ProductId, DepartmentId = 3 });
             long tenth = Create(null, true, true, 10m);
             service.SetDepartmentsForPromotion(new SetDepartmentsForPromotionRequest { PromotionId = tenth, DepartmentIds = new List<long> { 3 } });
             service.SetManufacturersForPromotion(new SetManufacturersForPromotionRequest { PromotionId = tenth, ManufacturerIds = new List<long> { 7 } });
             long coded = Create("CODE", true, false, 3m);
-            service.SetProductsForPromotion(new SetProductsForPromotionRequest { PromotionId = coded, ProductIds = new List<long> { c.ProductId } });
-            service.SetProductVariationsForPromotion(new SetProductVariationsForPromotionRequest { PromotionId = coded, ProductVariationIds = new List<long> { b.Id } });
+            service.SetProductsForPromotion(new SetProductsForPromotionRequest { PromotionId = coded, ProductIds = new List<long> { byProduct.ProductId } });
+            service.SetProductVariationsForPromotion(new SetProductVariationsForPromotionRequest { PromotionId = coded, ProductVariationIds = new List<long> { inDepartment.Id } });
 
             Assert.Equal(7m, Savings("EUR", null).AppliedPromotions.Single().Saving);
             Assert.Empty(Savings("USD", null).AppliedPromotions);
